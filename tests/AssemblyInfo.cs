@@ -1,0 +1,2 @@
+// Parallel test classes crash Mono inside libgdiplus text measuring (see README).
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
