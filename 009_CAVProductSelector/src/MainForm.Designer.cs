@@ -3,7 +3,6 @@ using System;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-using VAV_Damper_Selector.Projects;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing.Drawing2D;

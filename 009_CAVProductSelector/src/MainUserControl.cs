@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using VAV_Damper_Selector;
 using VAV_Damper_Selector.Languages;
 using Language = VAV_Damper_Selector.Languages.Language;
+using Regulators = VAV_Damper_Selector.Regulators;
 
 
 namespace CAV_Product_Selector
