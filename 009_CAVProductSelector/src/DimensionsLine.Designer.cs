@@ -53,8 +53,8 @@ namespace CAV_Product_Selector {
             // 
             // DimensionsLine
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.Controls.Add(this.txtBxDimLine1);
             this.Controls.Add(this.lblDimLine1Desc);
             this.Controls.Add(this.lblDimLine1Unit);

@@ -96,8 +96,8 @@ namespace CAV_Product_Selector
             // 
             // MainForm
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.AutoSize = true;
             this.BackgroundImage = global::CAV_Product_Selector.Properties.Resources.bld_bakgrund;
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;

@@ -36,7 +36,10 @@ namespace CAV_Product_Selector
         public void UpdateDrawLogo(bool draw)
         {
             drawLogo = draw;
-            Invalidate();
+            // The menu strip lies over the logo's place, so the logo is drawn on it as well.
+            MenuStrip1.Paint -= MainForm_Paint;
+            MenuStrip1.Paint += MainForm_Paint;
+            Invalidate(true);
         }
 
         private void MainForm_Paint(object sender, PaintEventArgs e)
