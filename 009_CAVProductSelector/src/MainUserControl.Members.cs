@@ -29,6 +29,7 @@ namespace CAV_Product_Selector
             PKI_Product_Selector.LanguageHandlingForm.ApplyResources(resources, this, "$this");
             if (ParentForm != null)
                 resources.ApplyResources(ParentForm, ParentForm.Name);
+            SetProjectGridHeaders();
 
             SetupOptions(language);
         }
@@ -133,10 +134,17 @@ namespace CAV_Product_Selector
         }
 
         /// <summary>
-        /// Gives the project grid's columns their texts in the current language and fits them to
-        /// the grid.
+        /// Fits the project grid's columns to its width and gives them their texts in the current
+        /// language, again each time the grid is bound.
         /// </summary>
         private void SetUpProjectGridDisplay()
+        {
+            grdProject.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+            grdProject.DataBindingComplete += delegate { SetProjectGridHeaders(); };
+            SetProjectGridHeaders();
+        }
+
+        private void SetProjectGridHeaders()
         {
             string[] columns = { "myArtNo", "ElvisCode", "Description" };
             uint[] textIds = { 32, 25, 19 };
@@ -145,7 +153,6 @@ namespace CAV_Product_Selector
                 if (grdProject.Columns.Contains(columns[i]))
                     grdProject.Columns[columns[i]].HeaderText = Language.GetString(textIds[i]);
             }
-            grdProject.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
         }
 
         private void txtProjectName_TextChanged(object sender, EventArgs e)
@@ -232,7 +239,6 @@ namespace CAV_Product_Selector
             txtResponsibleSales.Text = myCurrentProject.Header.ResponsibleSales;
             grdProject.DataSource = myCurrentProject.GetDataSource();
             grdProject.DataMember = "project";
-            SetUpProjectGridDisplay();
         }
 
         public void PrintDamperToolStripMenuItem_Click(object sender, EventArgs e)
