@@ -135,11 +135,12 @@ namespace CAV_Product_Selector
 
         /// <summary>
         /// Fits the project grid's columns to its width and gives them their texts in the current
-        /// language, again each time the grid is bound.
+        /// language, again each time the grid is bound. Lines come only from Add to project.
         /// </summary>
         private void SetUpProjectGridDisplay()
         {
             grdProject.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+            grdProject.AllowUserToAddRows = false;
             grdProject.DataBindingComplete += delegate { SetProjectGridHeaders(); };
             SetProjectGridHeaders();
         }

@@ -816,6 +816,8 @@ namespace CAV_Product_Selector
             myCurrentProject.SaveProject();
             
             grdProject.DataSource = myCurrentProject.GetDataSource();
+            // A new DataSource clears the DataMember under Mono.
+            grdProject.DataMember = "project";
             int currentPosition;
             int quantity;
             // The position is read before the line is added and is passed in as the position of

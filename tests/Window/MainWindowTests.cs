@@ -128,6 +128,8 @@ namespace Tests.Window
 
         internal static int ProjectLines(MainUserControl muc)
         {
+            muc.TabControl1.SelectedTab = muc.TabPage3;
+            Application.DoEvents();
             return muc.grdProject.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow);
         }
     }
