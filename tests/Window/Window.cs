@@ -53,7 +53,9 @@ namespace Tests.Window
                     if (f.Modal && f.Visible && !seen.Contains(f))
                     {
                         seen.Add(f);
-                        answer(f);
+                        // Run from the message loop, not the tick, so a message box it opens is
+                        // answered by the next tick.
+                        f.BeginInvoke((Action)(() => answer(f)));
                     }
                 }
             };
