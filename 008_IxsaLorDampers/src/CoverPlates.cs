@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Text;
 using System.Data;
-using P_Data;
 using IxsaLor.Languages;
 
 namespace IxsaLor.Dampers

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Text;
 using System.Data;
 using IxsaLor.Languages;
-using P_Data;
 using System.Drawing;
 
 namespace IxsaLor.Dampers

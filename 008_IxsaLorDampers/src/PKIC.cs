@@ -1,5 +1,4 @@
 using System;
-using P_Data;
 using System.Drawing;
 using IxsaLor.Resources;
 using IxsaLor.Languages;

@@ -20,7 +20,7 @@ namespace IxsaLor.Dampers
         /// </summary>
         public PKIR()
         {
-            this.MyType = FireDamperBase.DamperType.PKIR;
+            this.MyType = DamperType.PKIR;
             // SetupLanguage hides the base method with new, so this call binds to the PKIR
             // version. A call through a FireDamperBase reference would run only the base one.
             SetupLanguage();
@@ -28,7 +28,7 @@ namespace IxsaLor.Dampers
 
         public override string ToString()
         {
-            return this.myCircularString;
+            return myCircularString;
         }
 
         /// <summary>

@@ -21,14 +21,14 @@ namespace IxsaLor.Dampers
         /// </summary>
         public PKIR3G()
         {
-            this.MyType = FireDamperBase.DamperType.PKIR3G;
+            this.MyType = DamperType.PKIR3G;
             // SetupLanguage hides the base method, so this call reaches the PKIR3G version.
             SetupLanguage();
         }
 
         public override string ToString()
         {
-            return this.my3GCircularString;
+            return my3GCircularString;
         }
 
         public override string[] GetMechanisms()

@@ -3,7 +3,6 @@ using System.Data;
 using System.Collections;
 using System.Drawing;
 using IxsaLor;
-using IxsaLor.Mechanisms;
 using IxsaLor.Resources;
 using IxsaLor.Languages;
 
@@ -562,7 +561,7 @@ namespace IxsaLor.Dampers
                 if ((int)Mechanism >= 21)
                 {
                     // servo mechanisms need price codes with a HIGH or LOW suffix
-                    if(Width * Height > 0.32)
+                    if(Width / 1000 * Height / 1000 > 0.32)
                         strMech = strMech + "-HIGH";
                     else
                         strMech = strMech + "-LOW";

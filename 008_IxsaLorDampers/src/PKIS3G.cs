@@ -3,7 +3,6 @@ using System.Collections;
 using System.Data;
 using System.Drawing;
 using IxsaLor;
-using IxsaLor.Mechanisms;
 using IxsaLor.Resources;
 using IxsaLor.Languages;
 
