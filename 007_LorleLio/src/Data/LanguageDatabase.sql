@@ -117,7 +117,7 @@ CREATE TABLE UserSettings (PricingVersion INTEGER);
 INSERT INTO UserSettings VALUES (0);
 
 -- Coefficient from the price lists to the currency of each language (column), per product group.
-CREATE TABLE CoefCurrencyPerLanguage (ProductGroup TEXT, English REAL, Spanish REAL, Dutch REAL, Swedish REAL, Slovak REAL, Norwegian REAL, Czech REAL, Polish REAL, Danish REAL, Portuguese REAL, Turkish REAL, Russian REAL);
+CREATE TABLE CoefCurrencyPerLanguage (ProductGroup TEXT, English DOUBLE, Spanish DOUBLE, Dutch DOUBLE, Swedish DOUBLE, Slovak DOUBLE, Norwegian DOUBLE, Czech DOUBLE, Polish DOUBLE, Danish DOUBLE, Portuguese DOUBLE, Turkish DOUBLE, Russian DOUBLE);
 INSERT INTO CoefCurrencyPerLanguage VALUES
   ('PKIR-EI30S&E60S', 1.0, 1.0, 1.0, 11.0, 1.0, 11.5, 25.0, 4.3, 7.45, 1.0, 35.0, 100.0),
   ('PKIR-EI60S', 1.0, 1.0, 1.0, 11.0, 1.0, 11.5, 25.0, 4.3, 7.45, 1.0, 35.0, 100.0),
