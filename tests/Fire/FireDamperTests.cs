@@ -116,6 +116,7 @@ namespace Tests.Fire
             // A large PKIS reads its tables; a small one (up to 800 x 600) gives 0.
             FireDamperBase pkis = New("PKIS", FireResistance.EI90S, 1000, 800, "DV1");
             Assert.Equal(1.0 * (800 - 40) / 1000, pkis.CalculateFreeArea(), 9);
+            Assert.Equal(12.473 * Math.Log(2 / 0.76) + 15.199, pkis.GetSoundData(2).Lw63, 6);
             Assert.Equal(new[] { 500d, 500, 580, 400, 41.6 }, Sizes(pkis));
             pkis.Width = 600; pkis.Height = 400;
             Assert.Equal(new[] { 0d, 0, 0, 0, 0 }, Sizes(pkis));
