@@ -1,8 +1,6 @@
-using VAV_Damper_Selector.Helpers;
 using System;
 using System.Collections.Generic;
 using VAV_Damper_Selector.Resources;
-using VAV_Damper_Selector.Sorting;
 
 namespace VAV_Damper_Selector.Regulators
 {
