@@ -4,6 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 using VAV_Damper_Selector.Regulators;
 using System.Data;
+using LorleLio;
 
 namespace VAV_Damper_Selector_Database
 {
@@ -121,10 +122,10 @@ namespace VAV_Damper_Selector_Database
 
             where.Add("Name", regulatorName);
 
-            // Only Optima-S joins both dimensions here, for example "600" and "300" give
-            // "600x300". Other names containing "Optima" use dimension1 alone. A name without
-            // "Optima" is filtered by Name only.
-            if (regulatorName == Optima_S_String)
+            // Optima-S and Optima-S-I join both dimensions here, for example "600" and "300" give
+            // "600x300", as the sound level loaders below do. Other names containing "Optima" use
+            // dimension1 alone. A name without "Optima" is filtered by Name only.
+            if (regulatorName == Optima_S_String || regulatorName == Optima_S_I_String)
             {
                 where.Add("Dimension", dimension1 + "x" + dimension2);
             }
