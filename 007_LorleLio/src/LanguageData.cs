@@ -10,7 +10,7 @@ namespace LorleLio
     /// <TITLE>Språkhjälpklass</TITLE>
     /// <WHA>Denna klass används av DamperOverview för att läsa/skriva språkdata till databasen.</WHA>
 
-    public class LanguageData : ILanguageData
+    public class LanguageData : ILanguageData, VAV_Damper_Selector.Languages.ILanguageData
     {
 
         #region Constructor
@@ -180,6 +180,24 @@ namespace LorleLio
             return result;
         }
 
+
+        #endregion
+
+        #region VAV_Damper_Selector ILanguageData handler
+
+        /// <summary>
+        /// The same pricing version as GetPricingVersion(string), which does not depend on the
+        /// language.
+        /// </summary>
+        public VAV_Damper_Selector.Languages.Language.PricingVersion GetPricingVersion()
+        {
+            return (VAV_Damper_Selector.Languages.Language.PricingVersion)GetPricingVersion("");
+        }
+
+        public void SetPricingVersion(VAV_Damper_Selector.Languages.Language.PricingVersion version)
+        {
+            SetPricingVersion((int)version);
+        }
 
         #endregion
     }
