@@ -10,6 +10,13 @@ using PdfSharp;
 using PdfSharp.Drawing;
 using PdfSharp.Drawing.Layout;
 using PdfSharp.Pdf;
+// PDFsharp 6 has no conversions from the System.Drawing types; these names are drawn with only.
+using XFontStyle = PdfSharp.Drawing.XFontStyleEx;
+using Point = PdfSharp.Drawing.XPoint;
+using Rectangle = PdfSharp.Drawing.XRect;
+using RectangleF = PdfSharp.Drawing.XRect;
+using SolidBrush = PdfSharp.Drawing.XSolidBrush;
+using Color = PdfSharp.Drawing.XColors;
 
 namespace VAV_Damper_Selector_Print
 {
@@ -263,7 +270,7 @@ namespace VAV_Damper_Selector_Print
                             formatter.Alignment = XParagraphAlignment.Center;
                             formatter.DrawString(entry,
                                                 font,
-                                                new XSolidBrush(cell.InheritedStyle.ForeColor),
+                                                new XSolidBrush(XColor.FromArgb(cell.InheritedStyle.ForeColor.ToArgb())),
                                                 new RectangleF(PrintGridView_oColumnLefts[nIndex] + 2, currentPoint.Y + 2, PrintGridView_oColumnWidths[nIndex] - 4, PrintGridView_nHeight - 2),
                                                 XStringFormats.TopLeft);
                         }
@@ -271,7 +278,7 @@ namespace VAV_Damper_Selector_Print
                         {
                             gfx.DrawString(entry,
                                             font,
-                                            new XSolidBrush(cell.InheritedStyle.ForeColor),
+                                            new XSolidBrush(XColor.FromArgb(cell.InheritedStyle.ForeColor.ToArgb())),
                                             new RectangleF(this.PrintGridView_oColumnLefts[nIndex],
                                                         this.currentPoint.Y,
                                                         this.PrintGridView_oColumnWidths[nIndex],
@@ -380,7 +387,10 @@ namespace VAV_Damper_Selector_Print
 
             try
             {
-                XImage picture = XImage.FromGdiPlusImage(regulator.Drawing);
+                // PDFsharp 6 reads images from streams only, so the drawing goes through a PNG.
+                System.IO.MemoryStream png = new System.IO.MemoryStream();
+                regulator.Drawing.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+                XImage picture = XImage.FromStream(png);
                 // The drawing is given about a third of the printable height. For example, an
                 // 842-point page less 50 points of margin gives 792 / 3.2 = 247 points.
                 maxHeight = (int)((currentPage.Height - pageSettings.Margins.Bottom - pageSettings.Margins.Top) / 3.2);
@@ -981,7 +991,7 @@ namespace VAV_Damper_Selector_Print
                     String str = ChopString(col.HeaderText, gfx, font, PrintGridView_oColumnWidths[nIndex]);
                     formatter.DrawString(str,
                                         font,
-                                        new XSolidBrush(col.InheritedStyle.ForeColor),
+                                        new XSolidBrush(XColor.FromArgb(col.InheritedStyle.ForeColor.ToArgb())),
                                         new RectangleF(this.PrintGridView_oColumnLefts[nIndex],
                                                     (float)pageSettings.Margins.Top + this.currentPoint.Y,
                                                     this.PrintGridView_oColumnWidths[nIndex],
@@ -992,7 +1002,7 @@ namespace VAV_Damper_Selector_Print
                 {
                     gfx.DrawString(col.HeaderText,
                                     font,
-                                    new XSolidBrush(col.InheritedStyle.ForeColor),
+                                    new XSolidBrush(XColor.FromArgb(col.InheritedStyle.ForeColor.ToArgb())),
                                     new RectangleF(this.PrintGridView_oColumnLefts[nIndex],
                                                 (float)pageSettings.Margins.Top + this.currentPoint.Y,
                                                 this.PrintGridView_oColumnWidths[nIndex],
