@@ -8,6 +8,11 @@ using IxsaLor.Languages;
 using PdfSharp.Pdf;
 using PdfSharp.Drawing;
 using PdfSharp.Drawing.Layout;
+// PDFsharp 6 has no conversions from the System.Drawing types; these names are drawn with only.
+using XFontStyle = PdfSharp.Drawing.XFontStyleEx;
+using Point = PdfSharp.Drawing.XPoint;
+using RectangleF = PdfSharp.Drawing.XRect;
+using Color = PdfSharp.Drawing.XColors;
 
 namespace TelmeRen {
     public class PrintMenuHandler {
@@ -235,7 +240,7 @@ namespace TelmeRen {
                                 tf.DrawString(
                                     CellValue,
                                     myFont,
-                                    new XSolidBrush(oCell.InheritedStyle.ForeColor),
+                                    new XSolidBrush(XColor.FromArgb(oCell.InheritedStyle.ForeColor.ToArgb())),
                                     new RectangleF(this.PrintGridView_oColumnLefts[nColumn] + 2, startPoint.Y + 2, this.PrintGridView_oColumnWidths[nColumn] - 4, PrintGridView_nHeight - 2),
                                     XStringFormats.TopLeft);
 
@@ -245,7 +250,7 @@ namespace TelmeRen {
                                 graphics.DrawString(
                             CellValue,
                             myFont,
-                            new XSolidBrush(oCell.InheritedStyle.ForeColor),
+                            new XSolidBrush(XColor.FromArgb(oCell.InheritedStyle.ForeColor.ToArgb())),
                             new RectangleF(this.PrintGridView_oColumnLefts[nColumn], startPoint.Y,
                                 this.PrintGridView_oColumnWidths[nColumn], this.PrintGridView_nHeight),
                             XStringFormats.Center);
@@ -254,7 +259,7 @@ namespace TelmeRen {
                         }
 
                         graphics.DrawRectangle(XPens.Black,
-                            new System.Drawing.Rectangle(
+                            new XRect(
                                 this.PrintGridView_oColumnLefts[nColumn],
                                 startPoint.Y,
                                 this.PrintGridView_oColumnWidths[nColumn],
@@ -391,14 +396,17 @@ namespace TelmeRen {
             // If the drawing is missing or can't be loaded, height stays 0, so the next section
             // starts at the same Y.
             try {
-                XImage image = XImage.FromGdiPlusImage(toPrint.Drawing);
+                // PDFsharp 6 reads images from streams only, so the drawing goes through a PNG.
+                System.IO.MemoryStream png = new System.IO.MemoryStream();
+                toPrint.Drawing.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+                XImage image = XImage.FromStream(png);
                 int width = (int)(((int)(double)page.Width - pageSettings.Margins.Left - pageSettings.Margins.Right) * 0.7);
 
                 height = (int)((double)width / image.PointWidth * (double)image.PointHeight); // scale image
-                System.Drawing.Rectangle rectDestination = new System.Drawing.Rectangle(
+                XRect rectDestination = new XRect(
                     (int)((double)page.Width / 2 - width / 2), point.Y, width, height);
 
-                System.Drawing.Rectangle rectSource = new System.Drawing.Rectangle(0, 0, (int)(int)image.PointWidth, (int)(int)image.PointHeight);
+                XRect rectSource = new XRect(0, 0, (int)(int)image.PointWidth, (int)(int)image.PointHeight);
 
                 graphics.DrawImage(image, rectDestination, rectSource, XGraphicsUnit.Point);
             } catch {
@@ -516,7 +524,7 @@ namespace TelmeRen {
 
             for (int i = 0; i < textFields.Length; i++) {
                 RectangleF rect1 = new RectangleF(point.X + i * splitWidthForEveryColumn, point.Y, splitWidthForEveryColumn, height);
-                graphics.DrawRectangle(XPens.Black, new System.Drawing.SolidBrush(System.Drawing.Color.LightGray), rect1);
+                graphics.DrawRectangle(XPens.Black, new XSolidBrush(XColors.LightGray), rect1);
                 graphics.DrawString(textFields[i], myFont, new XSolidBrush(Color.Black), rect1, XStringFormats.Center);
             }
 
@@ -524,7 +532,7 @@ namespace TelmeRen {
 
             for (int i = 0; i < dataFields.Length; i++) {
                 RectangleF rect1 = new RectangleF(point.X + i * splitWidthForEveryColumn, point.Y, splitWidthForEveryColumn, height);
-                graphics.DrawRectangle(XPens.Black, new System.Drawing.SolidBrush(System.Drawing.Color.White), rect1);
+                graphics.DrawRectangle(XPens.Black, new XSolidBrush(XColors.White), rect1);
                 graphics.DrawString(dataFields[i], myFont, new XSolidBrush(Color.Black), rect1, XStringFormats.Center);
             }
 
@@ -588,8 +596,8 @@ namespace TelmeRen {
 
             int height = (int)graphics.MeasureString(heading, myFont).Height;
 
-            System.Drawing.RectangleF rect1 = new System.Drawing.RectangleF(pageSettings.Margins.Left, point.Y, width, height);
-            graphics.DrawRectangle(XPens.Black, new System.Drawing.SolidBrush(System.Drawing.Color.LightGray), rect1);
+            XRect rect1 = new XRect(pageSettings.Margins.Left, point.Y, width, height);
+            graphics.DrawRectangle(XPens.Black, new XSolidBrush(XColors.LightGray), rect1);
             graphics.DrawString(heading, myFont, new XSolidBrush(XBrushes.Black), rect1, XStringFormats.TopLeft);
 
             graphics.Dispose();
@@ -622,7 +630,7 @@ namespace TelmeRen {
                 int height = (int)((measureText.Height + 1) * Math.Ceiling(measureText.Width / textWidth));
 
                 RectangleF rect1 = new RectangleF(pageSettings.Margins.Left, point.Y, textWidth, height);
-                graphics.DrawRectangle(XPens.Black, new System.Drawing.SolidBrush(System.Drawing.Color.White), rect1);
+                graphics.DrawRectangle(XPens.Black, new XSolidBrush(XColors.White), rect1);
                 XTextFormatter tf = new XTextFormatter(graphics);
                 tf.Alignment = PdfSharp.Drawing.Layout.XParagraphAlignment.Left;
                 tf.DrawString(
@@ -634,7 +642,7 @@ namespace TelmeRen {
 
                 if (i < data.Length) {
                     rect1 = new RectangleF(pageSettings.Margins.Left + textWidth, point.Y, (float)(widthOfPage - textWidth), height);
-                    graphics.DrawRectangle(XPens.Black, new System.Drawing.SolidBrush(System.Drawing.Color.White), rect1);
+                    graphics.DrawRectangle(XPens.Black, new XSolidBrush(XColors.White), rect1);
                     graphics.DrawString(data[i], myFont, new XSolidBrush(XBrushes.Black), rect1, XStringFormats.Center);
                 }
 
@@ -751,8 +759,8 @@ namespace TelmeRen {
             int i = 0;
             foreach (DataGridViewColumn oColumn in toPrint.Columns) {
                 graphics.DrawRectangle(XPens.Black, 
-                    new System.Drawing.SolidBrush(System.Drawing.Color.LightGray), 
-                    new System.Drawing.Rectangle(
+                    new XSolidBrush(XColors.LightGray), 
+                    new XRect(
                         this.PrintGridView_oColumnLefts[i], 
                         pageSettings.Margins.Top + offset.Y,
                         this.PrintGridView_oColumnWidths[i], 
@@ -765,7 +773,7 @@ namespace TelmeRen {
                     tf.DrawString(
                         s,
                         myFont,
-                        new XSolidBrush(oColumn.InheritedStyle.ForeColor),
+                        new XSolidBrush(XColor.FromArgb(oColumn.InheritedStyle.ForeColor.ToArgb())),
                         new RectangleF(
                             this.PrintGridView_oColumnLefts[i],
                             pageSettings.Margins.Top + offset.Y,
@@ -777,7 +785,7 @@ namespace TelmeRen {
                     graphics.DrawString(
                     oColumn.HeaderText,
                     myFont,
-                    new XSolidBrush(oColumn.InheritedStyle.ForeColor),
+                    new XSolidBrush(XColor.FromArgb(oColumn.InheritedStyle.ForeColor.ToArgb())),
                     new RectangleF(
                         this.PrintGridView_oColumnLefts[i],
                         pageSettings.Margins.Top + offset.Y,
