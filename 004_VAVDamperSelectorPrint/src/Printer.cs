@@ -17,6 +17,8 @@ using Rectangle = PdfSharp.Drawing.XRect;
 using RectangleF = PdfSharp.Drawing.XRect;
 using SolidBrush = PdfSharp.Drawing.XSolidBrush;
 using Color = PdfSharp.Drawing.XColors;
+// Mono's PageSettings needs an installed printer; only the margins are used here.
+using PageSettings = Stubs.PageSettings;
 
 namespace VAV_Damper_Selector_Print
 {

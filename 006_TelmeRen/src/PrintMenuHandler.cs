@@ -13,6 +13,8 @@ using XFontStyle = PdfSharp.Drawing.XFontStyleEx;
 using Point = PdfSharp.Drawing.XPoint;
 using RectangleF = PdfSharp.Drawing.XRect;
 using Color = PdfSharp.Drawing.XColors;
+// Mono's PageSettings needs an installed printer; only the margins are used here.
+using PageSettings = Stubs.PageSettings;
 
 namespace TelmeRen {
     public class PrintMenuHandler {
