@@ -760,6 +760,8 @@ namespace TelmeRen {
 
             int i = 0;
             foreach (DataGridViewColumn oColumn in toPrint.Columns) {
+                // Mono's column InheritedStyle leaves out the grid's DefaultCellStyle, which .NET falls back to.
+                System.Drawing.Color foreColor = oColumn.InheritedStyle.ForeColor.IsEmpty ? toPrint.DefaultCellStyle.ForeColor : oColumn.InheritedStyle.ForeColor;
                 graphics.DrawRectangle(XPens.Black, 
                     new XSolidBrush(XColors.LightGray), 
                     new XRect(
@@ -775,7 +777,7 @@ namespace TelmeRen {
                     tf.DrawString(
                         s,
                         myFont,
-                        new XSolidBrush(XColor.FromArgb(oColumn.InheritedStyle.ForeColor.ToArgb())),
+                        new XSolidBrush(XColor.FromArgb(foreColor.ToArgb())),
                         new RectangleF(
                             this.PrintGridView_oColumnLefts[i],
                             pageSettings.Margins.Top + offset.Y,
@@ -787,7 +789,7 @@ namespace TelmeRen {
                     graphics.DrawString(
                     oColumn.HeaderText,
                     myFont,
-                    new XSolidBrush(XColor.FromArgb(oColumn.InheritedStyle.ForeColor.ToArgb())),
+                    new XSolidBrush(XColor.FromArgb(foreColor.ToArgb())),
                     new RectangleF(
                         this.PrintGridView_oColumnLefts[i],
                         pageSettings.Margins.Top + offset.Y,
