@@ -8,7 +8,8 @@ using IxsaLor.Languages;
 using PdfSharp.Pdf;
 using PdfSharp.Drawing;
 using PdfSharp.Drawing.Layout;
-// PDFsharp 6 has no conversions from the System.Drawing types; these names are drawn with only.
+// PDFsharp 6 no longer converts the System.Drawing types; this file uses them only to draw, so
+// their names stand for the PDFsharp types.
 using XFontStyle = PdfSharp.Drawing.XFontStyleEx;
 using Point = PdfSharp.Drawing.XPoint;
 using RectangleF = PdfSharp.Drawing.XRect;
