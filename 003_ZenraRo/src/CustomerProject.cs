@@ -215,10 +215,9 @@ namespace ZenraRo
 
             //Account for fire dampers only or damper and fire damper.
             IxsaLor.Dampers.DamperType fireDamper = FireDamperBase.ElvisCodeToFireDamperType(elvisCode);
-            // The damper class is found by name from the type decoded from the ELVIS code; the
-            // class must exist in the executing assembly under that namespace, or CreateInstance
-            // returns null and the cast line below fails.
-            myProjectLine.myFireDamper = (IxsaLor.Dampers.FireDamperBase)System.Reflection.Assembly.GetExecutingAssembly().CreateInstance("DRALAREN_Product_Selector.Dampers." + fireDamper.ToString());
+            // The damper class is found by name from the type decoded from the ELVIS code, among
+            // the dampers beside FireDamperBase.
+            myProjectLine.myFireDamper = (IxsaLor.Dampers.FireDamperBase)typeof(FireDamperBase).Assembly.CreateInstance("IxsaLor.Dampers." + fireDamper.ToString());
             // Every line read back is marked as a fire damper, whatever the stored code holds.
             myProjectLine.IsFD = true;
             //--
