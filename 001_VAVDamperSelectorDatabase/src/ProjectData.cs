@@ -13,7 +13,7 @@ namespace VAV_Damper_Selector_Database
     /// </summary>
     public class ProjectData : IProjectData
     {
-        private string m_sConn1 = (string)Properties.Settings.Default["SavedProjectsConnectionString"];
+        private string m_sConn1 = Properties.Settings.Default.SavedProjectsConnectionString;
 
         public ProjectData()
         {

@@ -11,7 +11,7 @@ namespace VAV_Damper_Selector_Database
     /// </summary>
     public class ProjectLibrary : LorleLio.ProjectLibrary, IProjectLibrary
     {
-        public ProjectLibrary() : base((string)Properties.Settings.Default["SavedProjectsConnectionString"], "V")
+        public ProjectLibrary() : base(Properties.Settings.Default.SavedProjectsConnectionString, "V")
         {
         }
 
