@@ -215,8 +215,8 @@ namespace ZenraRo
 
             //Account for fire dampers only or damper and fire damper.
             IxsaLor.Dampers.DamperType fireDamper = FireDamperBase.ElvisCodeToFireDamperType(elvisCode);
-            // The damper class is found by name from the type decoded from the ELVIS code, among
-            // the dampers beside FireDamperBase.
+            // The damper class is found by name from the type decoded from the ELVIS code; the
+            // class is looked up among the dampers in the assembly of FireDamperBase.
             myProjectLine.myFireDamper = (IxsaLor.Dampers.FireDamperBase)typeof(FireDamperBase).Assembly.CreateInstance("IxsaLor.Dampers." + fireDamper.ToString());
             // Every line read back is marked as a fire damper, whatever the stored code holds.
             myProjectLine.IsFD = true;
