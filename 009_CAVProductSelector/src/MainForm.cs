@@ -56,7 +56,8 @@ namespace CAV_Product_Selector
             HeaderText = dataGridViewColumn.HeaderText;
             // InheritedStyle is used rather than Style so colours set on the grid or column
             // defaults are carried over, not only ones set directly.
-            InheritedStyle = new PrintableStyle(dataGridViewColumn.InheritedStyle);
+            // Mono's column InheritedStyle leaves out the grid's DefaultCellStyle, which .NET falls back to.
+            InheritedStyle = new PrintableStyle(dataGridViewColumn.InheritedStyle.ForeColor.IsEmpty ? dataGridViewColumn.DataGridView.DefaultCellStyle : dataGridViewColumn.InheritedStyle);
         }
 
         public int Width { get; set; }
