@@ -266,6 +266,8 @@ namespace CAV_Product_Selector
             printData.txtProjDate = myCurrentProject.Header.myDate;
             printData.strProjSalesRep = Label47.Text;
             printData.txtProjSalesRep = myCurrentProject.Header.ResponsibleSales;
+            // The window holds no company data; the printer draws these three texts on their own.
+            printData.txtCompName = printData.txtCompAddress = printData.txtCompCity = "";
             return printData;
         }
 
@@ -281,7 +283,7 @@ namespace CAV_Product_Selector
 
         private void AboutToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            MessageBox.Show(Application.ProductName + " " + Application.ProductVersion, AboutToolStripMenuItem.Text);
+            MessageBox.Show(ParentForm.Text + " " + typeof(MainUserControl).Assembly.GetName().Version, AboutToolStripMenuItem.Text);
         }
     }
 }

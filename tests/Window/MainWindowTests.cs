@@ -126,6 +126,15 @@ namespace Tests.Window
                 new[] { header.ProjectName, header.QuoteNumber, header.myDate, header.ResponsibleSales });
         }
 
+        [Fact]
+        public void Closing_after_adding_to_the_project_asks_first()
+        {
+            Window.Answer(DialogResult.Yes, () => muc.btnAddProj_Click(null, null));
+            Form window = muc.ParentForm;
+            Assert.Single(Window.Answer(DialogResult.No, window.Close));
+            Assert.True(window.Visible);
+        }
+
         internal static int ProjectLines(MainUserControl muc)
         {
             muc.TabControl1.SelectedTab = muc.TabPage3;
