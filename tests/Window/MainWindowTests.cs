@@ -12,6 +12,7 @@ namespace Tests.Window
     /// <summary>
     /// Issue 10: the window starts, follows the regulator choices, calculates and adds to the project.
     /// </summary>
+    [Collection("Window")]
     public class MainWindowTests
     {
         readonly MainUserControl muc = Window.Control;

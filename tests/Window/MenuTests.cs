@@ -12,6 +12,7 @@ namespace Tests.Window
     /// <summary>
     /// Issue 7: the File menu's project dialogs and the Language menu, run as the window runs them.
     /// </summary>
+    [Collection("Window")]
     public class MenuTests
     {
         readonly MainUserControl muc = Window.Control;

@@ -7,6 +7,19 @@ using CAV_Product_Selector;
 namespace Tests.Window
 {
     /// <summary>
+    /// The window tests share the window; it is closed when they are done, so that other tests
+    /// find no open form.
+    /// </summary>
+    [Xunit.CollectionDefinition("Window")]
+    public class WindowCollection : Xunit.ICollectionFixture<WindowCollection>, IDisposable
+    {
+        public void Dispose()
+        {
+            Window.Answer(DialogResult.Yes, Window.Control.ParentForm.Close);
+        }
+    }
+
+    /// <summary>
     /// The main window as Main builds it, shown and loaded once for all window tests, ways to
     /// reach its private parts, and a way to answer the modal forms a handler opens.
     /// </summary>
