@@ -198,13 +198,13 @@ namespace TelmeRen {
                 int nColumn = 0;
 
                 // The last grid row is not drawn as cells. In its place, one line shows the sum of
-                // TotalNetPrice over all earlier rows. Each of those cells must hold a boxed
-                // Double, or the cast throws.
+                // TotalNetPrice over all earlier rows. A reopened project's cells hold Single
+                // (its table's money columns are real), so each value is converted.
                 if (nRow == toPrint.Rows.Count - 1) {
                     startPoint.Y += 10;
                     double acumNetPrice = 0;
                     for (int i = 0; i < toPrint.Rows.Count - 1; i++) {
-                        acumNetPrice += (Double)(toPrint.Rows[i].Cells["TotalNetPrice"].Value);
+                        acumNetPrice += Convert.ToDouble(toPrint.Rows[i].Cells["TotalNetPrice"].Value);
                     }
                     Math.Round(acumNetPrice, 2, MidpointRounding.ToEven);
                     // The net sum is formatted to two decimals with group separators in the

@@ -12,6 +12,7 @@ namespace FireDamperExample
     static class Program
     {
         const double AirFlow = 1800; // m³/h
+        const int Discount = 10; // %
 
         [STAThread]
         static void Main()
@@ -27,9 +28,9 @@ namespace FireDamperExample
             foreach (FireDamperBase damper in new[] { pkir, pkis })
             {
                 Print(damper);
-                // The damper's line, then its cover-plate line: 2 pieces each at 10 % discount.
-                project.AddProjectLine(project.Header.myProjectNumber, project.ProjectDataSet, damper, true, project.GetCurrentPosition(), 2, 10);
-                project.AddProjectLine(project.Header.myProjectNumber, project.ProjectDataSet, damper, false, project.GetCurrentPosition(), 2, 10);
+                // The damper's line, then its cover-plate line: 2 pieces each.
+                project.AddProjectLine(project.Header.myProjectNumber, project.ProjectDataSet, damper, true, project.GetCurrentPosition(), 2, Discount);
+                project.AddProjectLine(project.Header.myProjectNumber, project.ProjectDataSet, damper, false, project.GetCurrentPosition(), 2, Discount);
             }
             project.SaveProject();
 
@@ -43,15 +44,23 @@ namespace FireDamperExample
                 strProjQuote = "Quote", txtProjQuote = project.Header.QuoteNumber,
                 strProjDate = "Date", txtProjDate = project.Header.myDate,
                 strProjSalesRep = "Sales", txtProjSalesRep = project.Header.ResponsibleSales,
-                strCompName = "Company", txtCompName = "Example Ltd"
+                strCustName = "Customer", txtCustName = "City of Springfield",
+                strCustPhone = "Phone", txtCustPhone = "555-0100",
+                strCustEmail = "Email", txtCustEmail = "fire@springfield.example",
+                strCompName = "Company", txtCompName = "Example Ltd",
+                strCompEmail = "Email", txtCompEmail = "sales@example.com",
+                strCompAddress = "Address", txtCompAddress = "1 Main Street",
+                strCompCity = "City", txtCompCity = "Springfield",
+                strCompPhone = "Phone", txtCompPhone = "555-0199",
+                strCompFax = "Fax", txtCompFax = "555-0198"
             };
 
-            Form form = new Form { Text = "Fire-damper project " + project.Header.QuoteNumber, Width = 900, Height = 300 };
+            Form form = new Form { Text = "Fire-damper project " + project.Header.QuoteNumber, Width = 1000, Height = 300 };
             DataGridView grid = new DataGridView { Dock = DockStyle.Fill, DataSource = reopened.ProjectDataSet.Tables[0] };
             grid.UserDeletedRow += reopened.grdProject_UserDeletedRow;
             FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 35 };
-            Button datasheet = new Button { Text = "Datasheet PKIS", Width = 150 };
-            datasheet.Click += (s, e) => new PrintMenuHandler().PrintDamper(printData, pkis, AirFlow, AirFlow / 3600, "(m³/h)", 100, 5, 0.9);
+            Button datasheet = new Button { Text = "Datasheet PKIR", Width = 150 };
+            datasheet.Click += (s, e) => new PrintMenuHandler().PrintDamper(printData, pkir, AirFlow, AirFlow / 3600, "(m³/h)", 100, 5, 1 - Discount / 100.0);
             Button print = new Button { Text = "Print project", Width = 150 };
             print.Click += (s, e) => new PrintMenuHandler().PrintProject(printData, grid);
             buttons.Controls.AddRange(new Control[] { datasheet, print });

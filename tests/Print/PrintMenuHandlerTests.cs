@@ -65,7 +65,7 @@ namespace Tests.Print
         {
             DataTable lines = new DataTable();
             lines.Columns.Add("ElvisCode", typeof(string));
-            lines.Columns.Add("TotalNetPrice", typeof(double));
+            lines.Columns.Add("TotalNetPrice", typeof(float)); // as a reopened project's real column
             lines.Rows.Add("PKIR-EI60S-200-DV1", 212.4);
             lines.Rows.Add("PRR-200", 36.0);
             DataGridView grid = new DataGridView { BindingContext = new BindingContext(), DataSource = lines };
