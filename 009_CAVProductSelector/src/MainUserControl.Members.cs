@@ -135,11 +135,12 @@ namespace CAV_Product_Selector
 
         /// <summary>
         /// Fits the project grid's columns to its width and gives them their texts in the current
-        /// language, again each time the grid is bound.
+        /// language, again each time the grid is bound. Lines come only from Add to project.
         /// </summary>
         private void SetUpProjectGridDisplay()
         {
             grdProject.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+            grdProject.AllowUserToAddRows = false;
             grdProject.DataBindingComplete += delegate { SetProjectGridHeaders(); };
             SetProjectGridHeaders();
         }
@@ -265,6 +266,8 @@ namespace CAV_Product_Selector
             printData.txtProjDate = myCurrentProject.Header.myDate;
             printData.strProjSalesRep = Label47.Text;
             printData.txtProjSalesRep = myCurrentProject.Header.ResponsibleSales;
+            // The window holds no company data; the printer draws these three texts on their own.
+            printData.txtCompName = printData.txtCompAddress = printData.txtCompCity = "";
             return printData;
         }
 
@@ -280,7 +283,7 @@ namespace CAV_Product_Selector
 
         private void AboutToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            MessageBox.Show(Application.ProductName + " " + Application.ProductVersion, AboutToolStripMenuItem.Text);
+            MessageBox.Show(ParentForm.Text + " " + typeof(MainUserControl).Assembly.GetName().Version, AboutToolStripMenuItem.Text);
         }
     }
 }
