@@ -27,11 +27,7 @@ namespace Tests.Print
         // name, so the PDF is written under that name in the working directory.
         private static string PrintClosingDialog(string suggested, Action print)
         {
-            Timer timer = new Timer { Interval = 300 };
-            timer.Tick += (s, e) => { if (Application.OpenForms.Count > 0) Application.OpenForms[0].Close(); };
-            timer.Start();
-            print();
-            timer.Dispose();
+            Tests.Window.Window.Modal(print, f => f.Close());
             ProcessStartInfo info = new ProcessStartInfo("pdftotext", "\"" + suggested + "\" -") { RedirectStandardOutput = true, UseShellExecute = false };
             using (Process p = Process.Start(info))
             {
