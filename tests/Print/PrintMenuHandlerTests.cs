@@ -27,11 +27,7 @@ namespace Tests.Print
         // name, so the PDF is written under that name in the working directory.
         private static string PrintClosingDialog(string suggested, Action print)
         {
-            Timer timer = new Timer { Interval = 300 };
-            timer.Tick += (s, e) => { if (Application.OpenForms.Count > 0) Application.OpenForms[0].Close(); };
-            timer.Start();
-            print();
-            timer.Dispose();
+            Tests.Window.Window.Modal(print, f => f.Close());
             ProcessStartInfo info = new ProcessStartInfo("pdftotext", "\"" + suggested + "\" -") { RedirectStandardOutput = true, UseShellExecute = false };
             using (Process p = Process.Start(info))
             {
@@ -65,7 +61,7 @@ namespace Tests.Print
         {
             DataTable lines = new DataTable();
             lines.Columns.Add("ElvisCode", typeof(string));
-            lines.Columns.Add("TotalNetPrice", typeof(double));
+            lines.Columns.Add("TotalNetPrice", typeof(float)); // as a reopened project's real column
             lines.Rows.Add("PKIR-EI60S-200-DV1", 212.4);
             lines.Rows.Add("PRR-200", 36.0);
             DataGridView grid = new DataGridView { BindingContext = new BindingContext(), DataSource = lines };
