@@ -106,8 +106,10 @@ namespace Tests.Window
         [Fact]
         public void A_deleted_project_is_gone_and_the_rest_are_renumbered()
         {
-            string doomed = "Doomed " + Guid.NewGuid(), kept = "Kept " + Guid.NewGuid();
+            string doomed = "Doomed " + Guid.NewGuid(), middle = "Middle " + Guid.NewGuid(), kept = "Kept " + Guid.NewGuid();
             NewProject(doomed);
+            Window.Answer(DialogResult.Yes, () => muc.btnAddProj_Click(null, null));
+            NewProject(middle);
             NewProject(kept);
             var library = muc.myCurrentProject.ProjectLibrary;
             int keptNumber = library.ProjectNameExists(kept);
@@ -127,6 +129,7 @@ namespace Tests.Window
             Assert.Equal(-1, library.ProjectNameExists(doomed));
             Assert.Equal(keptNumber - 1, library.ProjectNameExists(kept));
             Assert.Equal(keptNumber - 1, muc.myCurrentProject.Header.myProjectNumber);
+            Assert.Equal(0, muc.myCurrentProject.ProjectData.GetProjectFile(library.ProjectNameExists(middle)).Count);
             Assert.Equal(Enumerable.Range(1, library.GetProjectHeaders().Count), library.GetProjectHeaders().Select(h => h.myProjectNumber));
         }
     }

@@ -311,7 +311,8 @@ namespace CAV_Product_Selector.Projects
 				if (myPNumber < myCurrentProject.Header.myProjectNumber) {
 					myCurrentProject.Header.myProjectNumber -= 1;
 				}
-				myCurrentProject.DeleteProjectTable();
+				myCurrentProject.ProjectData.DeleteProjectTable(myPNumber);
+				myCurrentProject.ReNumberProjectRows();
 				SetUpProjectList();
 				break;
 			}
