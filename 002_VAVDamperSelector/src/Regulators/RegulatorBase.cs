@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Globalization;
+using System.Linq;
 
 namespace VAV_Damper_Selector.Regulators
 {
@@ -214,15 +214,7 @@ namespace VAV_Damper_Selector.Regulators
         public string[] GetWidths()
         {
             Data.LoadDimensions(RegulatorTypeToString(Regulator));
-            List<string> widths = new List<string>();
-            foreach (string w in Data.GetColumn("Width"))
-            {
-                if (!widths.Contains(w))
-                {
-                    widths.Add(w);
-                }
-            }
-            return widths.ToArray();
+            return Data.GetColumn("Width").Distinct().ToArray();
         }
 
         /// <summary>
