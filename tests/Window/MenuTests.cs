@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using CAV_Product_Selector;
@@ -44,9 +45,9 @@ namespace Tests.Window
             Window.Call(Window.Control, "languageToolStripMenuItem_DropDownItemClicked", menu, new ToolStripItemClickedEventArgs(item));
         }
 
-        void NewProject(string name)
+        List<string> NewProject(string name)
         {
-            Window.Modal(() => muc.NewProjectToolStripMenuItem_Click(null, null), f =>
+            return Window.Modal(() => muc.NewProjectToolStripMenuItem_Click(null, null), f =>
             {
                 var dialog = f as NewProjectDialog;
                 if (dialog == null) { f.DialogResult = DialogResult.OK; return; }
@@ -92,14 +93,7 @@ namespace Tests.Window
         public void An_empty_project_name_is_refused()
         {
             string before = muc.txtProjectName.Text;
-            Assert.Contains(Language.GetString(37), Window.Modal(() => muc.NewProjectToolStripMenuItem_Click(null, null), f =>
-            {
-                var dialog = f as NewProjectDialog;
-                if (dialog == null) { f.DialogResult = DialogResult.OK; return; }
-                dialog.txtProjectName.Text = "";
-                dialog.btnCreateProject_Click(null, null);
-                if (dialog.Visible) dialog.Close();
-            }));
+            Assert.Contains(Language.GetString(37), NewProject(""));
             Assert.Equal(before, muc.txtProjectName.Text);
         }
 
