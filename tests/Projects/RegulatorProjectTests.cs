@@ -172,12 +172,12 @@ namespace Tests.Projects
                 project.SaveProject();
             }
             IProjectLibrary library = project.ProjectLibrary;
-            project.Header = library.GetProjectHeader(2);
-            project.OpenProject(2);
 
+            // As the Delete Project dialog does it, with project C open.
             library.DeleteProjectInfoTable(2);
             library.ReNumberProjectInfoTables();
-            project.DeleteProjectTable();
+            project.ProjectData.DeleteProjectTable(2);
+            project.ReNumberProjectRows();
 
             Assert.Equal(new[] { "A:1", "C:2" }, library.GetProjectHeaders().Select(h => h.ProjectName + ":" + h.myProjectNumber));
             Assert.Equal(3, library.GetNextProjectNumber());
