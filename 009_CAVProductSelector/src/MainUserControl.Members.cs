@@ -19,7 +19,7 @@ namespace CAV_Product_Selector
     {
         /// <summary>
         /// Loads the texts of the language, puts the control's texts (and its window's title) into
-        /// it and fills the regulator list.
+        /// it and, at the start, fills the regulator list; a later switch keeps the chosen regulator.
         /// </summary>
         private void SetupLanguage(string language)
         {
@@ -31,7 +31,8 @@ namespace CAV_Product_Selector
                 resources.ApplyResources(ParentForm, ParentForm.Name);
             SetProjectGridHeaders();
 
-            SetupOptions(language);
+            if (cmbType.Items.Count == 0)
+                SetupOptions(language);
         }
 
         public void UpdateDrawLogo(bool draw)

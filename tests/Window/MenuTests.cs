@@ -22,9 +22,11 @@ namespace Tests.Window
         public void Picking_a_language_relabels_the_window_and_is_kept()
         {
             var menu = Window.Get<ToolStripMenuItem>(muc, "languageToolStripMenuItem");
+            muc.cmbType.SelectedItem = "Optima-S";
             try
             {
                 Pick(menu, "Swedish");
+                Assert.Equal("Optima-S", muc.cmbType.SelectedItem);
                 string[] swedish = new LorleLio.LanguageData().GetLanguage("Swedish").Tables[0].Rows.Cast<System.Data.DataRow>().Select(r => r[0] as string).ToArray();
                 Assert.Equal(swedish[11], muc.btnCalculate.Text);
                 Assert.Equal(swedish[57], muc.TabPage3.Text);
