@@ -15,7 +15,7 @@ namespace System.Data.SqlServerCe
         public SqlCeException(string message, Exception inner) : base(message, inner) { }
     }
 
-    public sealed class SqlCeConnection : IDisposable
+    public sealed class SqlCeConnection
     {
         internal readonly SqliteConnection Inner;
         private readonly string file;
@@ -27,8 +27,6 @@ namespace System.Data.SqlServerCe
             Inner = new SqliteConnection("Data Source=" + file + ";Version=3;");
         }
 
-        public ConnectionState State { get { return Inner.State; } }
-
         public void Open()
         {
             // SQL Server Compact does not create a missing database file on open.
@@ -37,8 +35,6 @@ namespace System.Data.SqlServerCe
         }
 
         public void Close() { Inner.Close(); }
-
-        public void Dispose() { Inner.Dispose(); }
     }
 
     public sealed class SqlCeParameterCollection
@@ -96,7 +92,7 @@ namespace System.Data.SqlServerCe
         }
     }
 
-    public sealed class SqlCeDataAdapter : IDisposable
+    public sealed class SqlCeDataAdapter
     {
         public SqlCeDataAdapter() { }
 
@@ -136,8 +132,6 @@ namespace System.Data.SqlServerCe
             }
             return count;
         }
-
-        public void Dispose() { }
 
         private int Fill(Func<SqliteDataAdapter, int> fill)
         {
