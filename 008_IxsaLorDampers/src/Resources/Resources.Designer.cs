@@ -6,7 +6,6 @@ namespace IxsaLor.Resources
     internal static class Resources
     {
         private static System.Resources.ResourceManager resourceMan;
-        private static System.Globalization.CultureInfo resourceCulture;
 
         internal static System.Resources.ResourceManager ResourceManager
         {
@@ -20,50 +19,44 @@ namespace IxsaLor.Resources
             }
         }
 
-        internal static System.Globalization.CultureInfo Culture
-        {
-            get { return resourceCulture; }
-            set { resourceCulture = value; }
-        }
-
         internal static System.Drawing.Bitmap PKIC
         {
-            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("PKIC", resourceCulture); }
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("PKIC"); }
         }
 
         internal static System.Drawing.Bitmap _2G_PKIR_manual_dimensions
         {
-            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("2G_PKIR_manual_dimensions", resourceCulture); }
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("2G_PKIR_manual_dimensions"); }
         }
 
         internal static System.Drawing.Bitmap _2G_PKIR_servo_dimensions
         {
-            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("2G_PKIR_servo_dimensions", resourceCulture); }
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("2G_PKIR_servo_dimensions"); }
         }
 
         internal static System.Drawing.Bitmap _2G_PKIS_servo_dimensions
         {
-            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("2G_PKIS_servo_dimensions", resourceCulture); }
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("2G_PKIS_servo_dimensions"); }
         }
 
         internal static System.Drawing.Bitmap _3G_PKIR_dimensions_manual
         {
-            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("3G_PKIR_dimensions_manual", resourceCulture); }
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("3G_PKIR_dimensions_manual"); }
         }
 
         internal static System.Drawing.Bitmap _3G_PKIR_dimensions_servo
         {
-            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("3G_PKIR_dimensions_servo", resourceCulture); }
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("3G_PKIR_dimensions_servo"); }
         }
 
         internal static System.Drawing.Bitmap _3G_PKIS_dimensions_manual
         {
-            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("3G_PKIS_dimensions_manual", resourceCulture); }
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("3G_PKIS_dimensions_manual"); }
         }
 
         internal static System.Drawing.Bitmap _3G_PKIS_dimensions_servo
         {
-            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("3G_PKIS_dimensions_servo", resourceCulture); }
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("3G_PKIS_dimensions_servo"); }
         }
     }
 }
