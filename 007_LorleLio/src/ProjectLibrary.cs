@@ -51,15 +51,19 @@ public class ProjectLibrary
     //====================================================================================
     public static bool TableExists(string connectionString, string tableName)
     {
-        var dataTable = new DataTable();
-
-        SqlDatabase database = new SqlDatabase(connectionString, "SELECT * FROM Information_Schema.Tables where Table_Type = 'TABLE'");
-        database.DataAdapter.Fill(dataTable);
-        database.Close();
-
-        DataView dataView = dataTable.DefaultView;
+        DataView dataView = Select(connectionString, "SELECT * FROM Information_Schema.Tables where Table_Type = 'TABLE'").DefaultView;
         dataView.Sort = "table_name";
         return dataView.Find(tableName) != -1;
+    }
+
+    private static DataTable Select(string connectionString, string sql)
+    {
+        var dataTable = new DataTable();
+
+        SqlDatabase database = new SqlDatabase(connectionString, sql);
+        database.DataAdapter.Fill(dataTable);
+        database.Close();
+        return dataTable;
     }
 
     protected void ExecuteNonQuery(string sql)
@@ -119,11 +123,7 @@ public class ProjectLibrary
     //====================================================================================
     public void GetProjectInfoTable(int projectNumber)
     {
-        m_ProjectInfo = new DataTable();
-
-        SqlDatabase database = new SqlDatabase(m_sConn1, "SELECT * FROM " + InfoTableName(projectNumber));
-        database.DataAdapter.Fill(m_ProjectInfo);
-        database.Close();
+        m_ProjectInfo = Select(m_sConn1, "SELECT * FROM " + InfoTableName(projectNumber));
     }
 
     public ProjectHeader GetProjectHeader(int projectNumber)
@@ -147,12 +147,7 @@ public class ProjectLibrary
     //====================================================================================
     public int GetNextProjectNumber()
     {
-        var dataTable = new DataTable();
-
-        SqlDatabase database = new SqlDatabase(m_sConn1, "SELECT NextProjectNumber FROM " + m_sPrefix + "NextProjectNumber");
-        database.DataAdapter.Fill(dataTable);
-        database.Close();
-
+        DataTable dataTable = Select(m_sConn1, "SELECT NextProjectNumber FROM " + m_sPrefix + "NextProjectNumber");
         return Convert.ToInt32(dataTable.Rows[0]["NextProjectNumber"]);
     }
 
