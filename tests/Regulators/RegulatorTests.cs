@@ -82,6 +82,12 @@ namespace Tests.Regulators
             RegulatorBase.SoundData rad = small.GetRadiatedSoundData(RegulatorBase.DeltaPt.d100);
             Assert.Equal(new[] { "28", "37" }, new[] { rad.Lw63, rad.LwTot });
 
+            // Optima-RS radiated, by hand from its fit with the area in m²: π·0.1² for size 200.
+            RegulatorBase rs = New("Optima-RS", "200");
+            rs.AirFlowValue = "500";
+            rad = rs.GetRadiatedSoundData(RegulatorBase.DeltaPt.d100);
+            Assert.Equal(new[] { "44", "52" }, new[] { rad.Lw63, rad.LwTot });
+
             // Large round band.
             RegulatorBase large = New("Optima-R", "400");
             large.AirFlowValue = "3000";

@@ -186,9 +186,9 @@ namespace VAV_Damper_Selector.Regulators
             double Lw = 0.0;
 
             double dim1 = Convert.ToDouble(Dimension1);
-            double dim1_2 = dim1 / 2.0;
-            // dim1 is halved here without scaling by 1000. For example, 200 gives π·100² ≈ 31416,
-            // a far larger figure than Optima_R's D_Square for the same size.
+            double dim1_2 = dim1 / 2000.0;
+            // The diameter in mm is halved and turned into a radius in m, as in Optima_R. For
+            // example, 200 gives π·0.1² ≈ 0.0314 m².
             double D_Square = 3.141592653589793 * dim1_2 * dim1_2;
             double airflow = GetAirflowForCalculations();
 
