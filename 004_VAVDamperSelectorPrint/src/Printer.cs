@@ -258,7 +258,8 @@ namespace VAV_Damper_Selector_Print
                 // Loop through the cells
                 foreach (ICell cell in row.Cells)
                 {
-                    // A cell with a null value draws nothing, not even its border.
+                    // A cell with a null value draws nothing, not even its border, but keeps its
+                    // column, so the cells after it stay under their own headers.
                     if (cell.Value != null)
                     {
                         string entry = cell.Value.ToString();
@@ -291,9 +292,10 @@ namespace VAV_Damper_Selector_Print
 
                         gfx.DrawRectangle(XPens.Black, new Rectangle(this.PrintGridView_oColumnLefts[nIndex],
                                                   this.currentPoint.Y,
-                                                  this.PrintGridView_oColumnWidths[nIndex++],
+                                                  this.PrintGridView_oColumnWidths[nIndex],
                                                   this.PrintGridView_nHeight));
                     }
+                    nIndex++;
                 }
 
                 // The graphics object is disposed before the next row, since a page break there
@@ -330,12 +332,14 @@ namespace VAV_Damper_Selector_Print
             for (int i = 0; i < words.Length; i++)
             {
                 XSize s = gfx.MeasureString(words[i], font);
-                if (s.Width > width)
+                // A single character wider than the cell is left as it is; it can't be split.
+                if (s.Width > width && words[i].Length > 1)
                 {
                     int length = words[i].Length;
                     // The prefix is shortened one character at a time until its measured width
-                    // fits the cell.
-                    while (length > 0 && gfx.MeasureString(words[i].Substring(0, length), font).Width > width)
+                    // fits the cell, keeping at least one character, so every split shortens the
+                    // word and the recursion ends.
+                    while (length > 1 && gfx.MeasureString(words[i].Substring(0, length), font).Width > width)
                     {
                         length--;
                     }

@@ -130,6 +130,27 @@ namespace Tests.Print
         }
 
         [Fact]
+        public void CellsStayUnderTheirColumnsPastAnEmptyCellAndInANarrowColumn()
+        {
+            Project project = new Project(1);
+            ((Cell)project.Rows[0].Cells[0]).Value = null;
+            // Five points on the page, narrower than a letter.
+            project.Columns.Add(new Column { Width = 3, HeaderText = "Narrow", InheritedStyle = project.Columns[0].InheritedStyle });
+            project.Rows[0].Cells.Add(new Cell { Value = "WWW", InheritedStyle = project.Columns[0].InheritedStyle });
+            Callback callback = new Callback { Target = Temp() };
+
+            new Printer().PrintProject(Data(), project, callback);
+
+            // pdftotext -bbox gives each word's box: the order code lies right of the Type heading.
+            ProcessStartInfo info = new ProcessStartInfo("pdftotext", "-bbox \"" + callback.Target + "\" -") { RedirectStandardOutput = true, UseShellExecute = false };
+            string boxes;
+            using (Process p = Process.Start(info)) { boxes = p.StandardOutput.ReadToEnd(); p.WaitForExit(); }
+            Func<string, string, double> edge = (word, side) => double.Parse(System.Text.RegularExpressions.Regex.Match(boxes, side + "=\"([0-9.]+)\"[^>]*>" + word + "<").Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture);
+            Assert.True(edge("Line", "xMin") > edge("Type", "xMax"));
+            File.Delete(callback.Target);
+        }
+
+        [Fact]
         public void FailedSaveIsRetriedUnderTheNewNameOrGivenUp()
         {
             Callback retried = new Callback { Target = Path.Combine(Temp(), "missing", "x.pdf"), RetryName = Temp() };
