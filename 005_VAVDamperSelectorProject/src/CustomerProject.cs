@@ -227,9 +227,10 @@ namespace VAV_Damper_Selector_Project
 
 
         /// <summary>
-        /// Walks i from 0 up to the next unused project number; n skips one number without rows,
-        /// and where n is ahead of i the table "V{n}ProjectRows" is renamed to "V{i}ProjectRows".
-        /// E.g. with rows only for 0 and 2, table V2ProjectRows becomes V1ProjectRows.
+        /// Walks i from 0 up to the next unused project number; n skips every number without rows
+        /// up to that number, and where n is ahead of i the table "V{n}ProjectRows" is renamed to
+        /// "V{i}ProjectRows". E.g. with rows only for 0 and 3, table V3ProjectRows becomes
+        /// V1ProjectRows. Past the last table nothing is renamed.
         /// </summary>
         public void ReNumberProjectRows()
         {
@@ -241,12 +242,12 @@ namespace VAV_Damper_Selector_Project
 
             for (i = 0; i <= intNextProject - 1; i++)
             {
-                if (RowsExist(n) == false)
+                while (RowsExist(n) == false && n < intNextProject)
                 {
                     n++;
                 }
 
-                if (i != n)
+                if (i != n && RowsExist(n))
                 {
                     ReNameTable("V" + n + "ProjectRows", "V" + i + "ProjectRows");
                 }

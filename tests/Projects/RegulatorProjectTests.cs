@@ -184,6 +184,27 @@ namespace Tests.Projects
             Assert.Equal(7, Convert.ToInt32(Stored(2).Rows[0]["myNumber"]));
             Assert.False(new ProjectData().RowsExist(3));
         }
+
+        [Fact]
+        public void RenumberingSkipsEveryMissingNumberAndStopsAfterTheLastTable()
+        {
+            CustomerProject project = Open();
+            foreach (string name in new[] { "A", "B", "C", "D" })
+            {
+                project.NewProject(name, "Q" + name, "2026-01-01", "Ann");
+                AddLine(project, "125", name == "C" ? 7 : 1);
+                project.SaveProject();
+            }
+
+            // Two neighbouring projects' lines are gone, and the next project number is still 5.
+            project.ProjectData.DeleteProjectTable(1);
+            project.ProjectData.DeleteProjectTable(2);
+            project.ReNumberProjectRows();
+
+            Assert.Equal(7, Convert.ToInt32(Stored(1).Rows[0]["myNumber"]));
+            Assert.True(new ProjectData().RowsExist(2));
+            Assert.False(new ProjectData().RowsExist(3));
+        }
     }
 
     /// <summary>
