@@ -41,14 +41,13 @@ namespace TelmeRen {
             saveFileDialog.Filter = "Portable Document Format|*.pdf";
             saveFileDialog.Title = "Save as PDF";
             saveFileDialog.FileName = printData.txtProjQuote + ".pdf";
-            // An empty FileName is treated as "no file chosen", and nothing is built.
-            saveFileDialog.ShowDialog();
-
-            if (saveFileDialog.FileName != "") {
+            // Cancelling the dialog means "no file chosen", and nothing is built.
+            if (saveFileDialog.ShowDialog() == DialogResult.OK) {
 
                 this.printData = printData;
 
-                this.Header += printData.txtProjQuote;
+                // Set anew on every export, so a handler used before keeps no earlier quote.
+                this.Header = "Quote: " + printData.txtProjQuote;
 
                 PageSettings pageSettings = new PageSettings();
                 SetUpPrint(pageSettings);
@@ -79,9 +78,8 @@ namespace TelmeRen {
             saveFileDialog.Filter = "Portable Document Format|*.pdf";
             saveFileDialog.Title = "Save as PDF";
             saveFileDialog.FileName = Elvis + ".pdf";
-            saveFileDialog.ShowDialog();
 
-            if (saveFileDialog.FileName != "") {
+            if (saveFileDialog.ShowDialog() == DialogResult.OK) {
 
                 this.printData = printData;
 
@@ -122,10 +120,13 @@ namespace TelmeRen {
                         saveFileDialog.Title = "Save as PDF";
                         int start = fileName.LastIndexOf(@"\") + 1;
                         saveFileDialog.FileName = fileName.Substring(start, fileName.Length - start);
-                        saveFileDialog.ShowDialog();
                         // The user's new choice from the dialog replaces fileName and is tried on
-                        // the next pass of the loop.
-                        fileName = saveFileDialog.FileName;
+                        // the next pass of the loop; cancelling it ends the loop unsaved.
+                        if (saveFileDialog.ShowDialog() == DialogResult.OK) {
+                            fileName = saveFileDialog.FileName;
+                        } else {
+                            success = true;
+                        }
                     }
                 }
             }
@@ -206,7 +207,7 @@ namespace TelmeRen {
                     for (int i = 0; i < toPrint.Rows.Count - 1; i++) {
                         acumNetPrice += Convert.ToDouble(toPrint.Rows[i].Cells["TotalNetPrice"].Value);
                     }
-                    Math.Round(acumNetPrice, 2, MidpointRounding.ToEven);
+                    acumNetPrice = Math.Round(acumNetPrice, 2, MidpointRounding.ToEven);
                     // The net sum is formatted to two decimals with group separators in the
                     // current culture, for example 12345.678 becomes "12,345.68".
                     graphics.DrawString(Language.GetString(103)+": "+String.Format("{0:n2}", acumNetPrice)+" "+Language.GetString(112), myFont, new XSolidBrush(Color.Black), new RectangleF(pageSettings.Margins.Left, startPoint.Y, (float)currentPage.Width - pageSettings.Margins.Left - pageSettings.Margins.Right, 10), XStringFormats.TopLeft);
@@ -295,6 +296,11 @@ namespace TelmeRen {
             XGraphics graphics = XGraphics.FromPdfPage(page);
             XFont myFont = new XFont("Arial", 10, XFontStyle.Regular, new XPdfFontOptions(PdfFontEncoding.Unicode, PdfFontEmbedding.Always));
 
+            // The lists are filled anew for each export, so a handler used before keeps no
+            // earlier grid's columns.
+            this.PrintGridView_oColumnLefts.Clear();
+            this.PrintGridView_oColumnWidths.Clear();
+            this.PrintGridView_oColumnTypes.Clear();
             foreach (DataGridViewColumn oColumn in toPrint.Columns) {
                 // Widths are floored so the columns never exceed the printable width. Example:
                 // printable 545, grid total 1000, a column 200 wide becomes floor(109.0) = 109.
@@ -329,11 +335,13 @@ namespace TelmeRen {
             for (int i = 0; i < parts.Length; i++) {
                 XSize size = gfx.MeasureString(parts[i], font);
 
-                if (size.Width > width) {
+                // A single character wider than the column is left as it is; it can't be split.
+                if (size.Width > width && parts[i].Length > 1) {
                     int index = parts[i].Length;
                     // Shrinks the prefix one character at a time until it fits. The loop stops at
-                    // 0 so Substring never gets a negative length.
-                    while (index > 0 && gfx.MeasureString(parts[i].Substring(0, index), font).Width > width) {
+                    // 1, so at least one character stays before the space, every split shortens
+                    // the word and the recursion ends.
+                    while (index > 1 && gfx.MeasureString(parts[i].Substring(0, index), font).Width > width) {
                         index--;
                     }
                     // If the whole word fits, the split point is moved back by one character, but
@@ -560,8 +568,8 @@ namespace TelmeRen {
                     Language.GetString(25)+": " + toPrint.GetElvisCode(),
                     Language.GetString(32)+": " + toPrint.ArticleNumber,
                      Language.GetString(19)+": " + toPrint.GetDescription()+" "+toPrint.GetDescriptionOfMechanism(),
-                    Language.GetString(29)+": " + String.Format("{0:n2}",toPrint.GetGrossPrice())+": "+Language.GetString(112),
-                    Language.GetString(34)+": " + String.Format("{0:n2}",toPrint.GetGrossPrice()*discountFactor)+": "+Language.GetString(112)
+                    Language.GetString(29)+": " + String.Format("{0:n2}",toPrint.GetGrossPrice())+" "+Language.GetString(112),
+                    Language.GetString(34)+": " + String.Format("{0:n2}",toPrint.GetGrossPrice()*discountFactor)+" "+Language.GetString(112)
                 }, new string[0] 
                 );
 
@@ -698,6 +706,8 @@ namespace TelmeRen {
                 graphics.DrawImage(image, (double)page.Width - pageSettings.Margins.Right - image.PointWidth, point.Y);
                 point.Y += (int)image.Size.Height + 3;
                 imageWidth = image.Size.Width;
+                // The page keeps its own copy of the drawn image, so the file is released here.
+                image.Dispose();
             } catch {
                 //Don't print logo if it's missing
             }
