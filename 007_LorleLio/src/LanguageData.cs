@@ -120,8 +120,8 @@ namespace LorleLio
 
 
         /// <summary>
-        /// Returns 0.0 for an empty table and 1.0 on any error, including a product group that is
-        /// not found. Callers cannot tell a failure from a real coefficient of 1.0.
+        /// Returns 0.0 for an empty table and throws on any error, including a product group or
+        /// a language that is not found, so no price is computed with a made-up coefficient.
         /// </summary>
         public double CurrencyCoefficient(string DamperType, string FireResistance, string currencyCoefficientType)
         {
@@ -149,7 +149,7 @@ namespace LorleLio
                     {
                         index = DV.Find(DamperType + "-" + FireResistance);
                         // When no row matches, index is -1 and indexing throws. The catch below
-                        // turns that into 1.0. The cast also throws if the column is not a double.
+                        // passes that on. The cast also throws if the column is not a double.
                         result = (double)DV[index][currencyCoefficientType];
                     }
                     else
@@ -163,11 +163,11 @@ namespace LorleLio
                     result = 0.00;
                 }
             }
-            catch (Exception)
+            catch (Exception exe)
             {
-                // Every exception is mapped to 1.0, including a missing table, a missing column or
+                // Every exception is passed on, including a missing table, a missing column or
                 // a missing group.
-                result = 1.0;
+                throw new Exception("Unable to read CurrencyCoefficient from database.\n\n" + exe.Message);
             }
             finally
             {

@@ -187,21 +187,23 @@ public class ProjectData
 
         database.DataAdapter.InsertCommand.Parameters.AddWithValue("@myPosition", Position);
         database.DataAdapter.InsertCommand.Parameters.AddWithValue("@myNumber", Number);
-        database.DataAdapter.InsertCommand.Parameters.AddWithValue("@myArtNo", articleNumber);
-        database.DataAdapter.InsertCommand.Parameters.AddWithValue("@ElvisCode", elvisCode);
+        // A cover plate row (IsFD false) stores the cover plate fields, as the local row below.
+        double storedGrossPrice = IsFD ? grossPrice : coverPlateGrossPrice;
+        database.DataAdapter.InsertCommand.Parameters.AddWithValue("@myArtNo", IsFD ? articleNumber : coverPlateArticleNumber);
+        database.DataAdapter.InsertCommand.Parameters.AddWithValue("@ElvisCode", IsFD ? elvisCode : coverPlateElvisCode);
         // The two parts are joined with one space, which stays even when mechanismDescription is
         // empty.
-        database.DataAdapter.InsertCommand.Parameters.AddWithValue("@Description", generalDescription + " " + mechanismDescription);
+        database.DataAdapter.InsertCommand.Parameters.AddWithValue("@Description", IsFD ? generalDescription + " " + mechanismDescription : coverPlateDescription);
         database.DataAdapter.InsertCommand.Parameters.AddWithValue("@Discount", Discount);
-        database.DataAdapter.InsertCommand.Parameters.AddWithValue("@GrossPrice", grossPrice);
+        database.DataAdapter.InsertCommand.Parameters.AddWithValue("@GrossPrice", storedGrossPrice);
         // Net price is gross less the discount percent, rounded to cents with banker's rounding.
         // Example: gross 120 and discount 15 give 102.00, and Number 3 gives a total of 306.00. A
         // discount of 100 gives 0, one above 100 a negative price.
-        database.DataAdapter.InsertCommand.Parameters.AddWithValue("@NetPrice", Math.Round(grossPrice * (1 - (Discount / 100)), 2, MidpointRounding.ToEven));
+        database.DataAdapter.InsertCommand.Parameters.AddWithValue("@NetPrice", Math.Round(storedGrossPrice * (1 - (Discount / 100)), 2, MidpointRounding.ToEven));
         // The total multiplies the unrounded net price, so it can differ from NetPrice times
         // Number: gross 2.25 at discount 50 gives a net of 1.125, stored as 1.12, but a total of
         // 3.375, stored as 3.38 rather than 3.36.
-        database.DataAdapter.InsertCommand.Parameters.AddWithValue("@TotalNetPrice", Math.Round((grossPrice * (1 - Discount / 100)) * Number, 2, MidpointRounding.ToEven));
+        database.DataAdapter.InsertCommand.Parameters.AddWithValue("@TotalNetPrice", Math.Round((storedGrossPrice * (1 - Discount / 100)) * Number, 2, MidpointRounding.ToEven));
 
         //Add the article row in local dataset
         DataRow myDataDataRow;
@@ -300,9 +302,16 @@ public class ProjectData
         projectDataSet.Tables[0].Rows[RowNumber]["NetPrice"] = Math.Round(grossPrice * (1 - (discount / 100)), 2, MidpointRounding.ToEven);
         projectDataSet.Tables[0].Rows[RowNumber]["TotalNetPrice"] = Math.Round((grossPrice * (1 - (discount / 100))) * number, 2, MidpointRounding.ToEven);
 
-        // Exceptions here are not wrapped, unlike the other writes.
-        database.DataAdapter.Update(projectDataSet);
-        database.Close();
+        // Exceptions here are not wrapped, unlike the other writes. The table is named "project",
+        // as OpenProject and the new project's set name it.
+        try
+        {
+            database.DataAdapter.Update(projectDataSet, "project");
+        }
+        finally
+        {
+            database.Close();
+        }
 
         return projectDataSet;
     }

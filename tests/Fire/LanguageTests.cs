@@ -20,9 +20,9 @@ namespace Tests.Fire
             Assert.Equal("Description", Language.GetString(19u));
             Assert.Equal("Default project", Language.GetString(Language.GetString(17u)));
 
-            // No coefficient for the group or the language: 1.0
-            Assert.Equal(1.0, data.CurrencyCoefficient("PKIS", "EI60S", "Swedish"));
-            Assert.Equal(1.0, data.CurrencyCoefficient("PKIR", "EI60S", "Klingon"));
+            // No coefficient for the group or the language: an error, not a made-up 1.0
+            Assert.Throws<System.Exception>(() => data.CurrencyCoefficient("PKIS", "EI60S", "Swedish"));
+            Assert.Throws<System.Exception>(() => data.CurrencyCoefficient("PKIR", "EI60S", "Klingon"));
 
             data.SetPricingVersion(3);
             Assert.Equal(3, data.GetPricingVersion("English"));

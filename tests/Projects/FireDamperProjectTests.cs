@@ -84,6 +84,23 @@ namespace Tests.Projects
             Assert.Equal(Math.Round(damper.GetGrossPrice() * 0.9, 2, MidpointRounding.ToEven), Rows(project)[0]["NetPrice"]);
             Assert.Equal(Math.Round(damper.CoverPlates.GrossPrice * 0.9 * 2, 2, MidpointRounding.ToEven), Rows(project)[1]["TotalNetPrice"]);
             Assert.Equal(2, Stored(1).Count);
+            // The stored cover plate row holds the cover plate, as the local one does.
+            Assert.Equal(new[] { Rows(project)[1]["myArtNo"], Rows(project)[1]["ElvisCode"], Rows(project)[1]["Description"] },
+                         new[] { Stored(1)[1]["myArtNo"], Stored(1)[1]["ElvisCode"], Stored(1)[1]["Description"] });
+        }
+
+        [Fact]
+        public void AChangedLineIsStoredUnderItsPosition()
+        {
+            var project = new CustomerProject();
+            project.NewProject("Fire", "Q1", "2026-01-02", "Ann");
+            FireDamperBase damper = Pkis(false);
+            AddLine(project, damper, true, 1, 0);
+
+            new LorleLio.ProjectData().UpdateProjectLine(1, 1, 4, damper.ArticleNumber, damper.GetElvisCode(), damper.GetDescription(), "", 50, 120, 0, project.ProjectDataSet);
+
+            Assert.Equal(new object[] { 4, 60.0 }, new object[] { Convert.ToInt32(Stored(1)[0]["myNumber"]), Convert.ToDouble(Stored(1)[0]["NetPrice"]) });
+            Assert.Single(Stored(1));
         }
 
         [Fact]
