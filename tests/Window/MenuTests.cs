@@ -92,6 +92,20 @@ namespace Tests.Window
         }
 
         [Fact]
+        public void A_dialog_first_made_with_new_and_closed_is_not_handed_out_again()
+        {
+            var created = new NewProjectDialog();
+            created.Show();
+            created.Close();
+            Assert.False(NewProjectDialog.Default.IsDisposed);
+
+            var saving = new SaveProjectDialog { myCurrentProject = muc.myCurrentProject };
+            saving.Show();
+            saving.Close();
+            Assert.False(SaveProjectDialog.Default.IsDisposed);
+        }
+
+        [Fact]
         public void An_empty_project_name_is_refused()
         {
             string before = muc.txtProjectName.Text;

@@ -28,6 +28,7 @@ namespace CAV_Product_Selector.Projects
             if (defaultInstance == null)
             {
                 defaultInstance = this;
+                FormClosed += defaultInstance_FormClosed;
             }
 
             ComponentResourceManager resManager = new VAVComponentResourceManager(GetType(), Thread.CurrentThread.CurrentUICulture);
@@ -48,7 +49,6 @@ namespace CAV_Product_Selector.Projects
                 if (defaultInstance == null)
                 {
                     defaultInstance = new DeleteProjectDialog();
-                    defaultInstance.FormClosed += defaultInstance_FormClosed;
                 }
 
                 return defaultInstance;

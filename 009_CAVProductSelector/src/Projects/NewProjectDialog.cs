@@ -179,7 +179,7 @@ namespace CAV_Product_Selector.Projects
 
 		/// <summary>
 		/// The first instance constructed becomes the default, so Default returns that form until
-		/// it is closed.
+		/// it is closed; closing it clears the default, so Default then builds a fresh form.
 		/// </summary>
 		public NewProjectDialog()
 		{
@@ -189,6 +189,7 @@ namespace CAV_Product_Selector.Projects
 			//Add any initialization after the InitializeComponent() call
 			if (defaultInstance == null) {
 				defaultInstance = this;
+				FormClosed += defaultInstance_FormClosed;
 			}
 
 			// Runs after InitializeComponent so that UpdateLanguage overwrites the designer texts
@@ -204,10 +205,9 @@ namespace CAV_Product_Selector.Projects
 		public static NewProjectDialog Default {
 			get {
 				if (defaultInstance == null) {
+					// The constructor makes the new form the default and clears the field again
+					// when it closes, so the next access builds a fresh form.
 					defaultInstance = new NewProjectDialog();
-					// Only forms created here get this handler. Clearing the field lets the next
-					// access build a fresh form once this one has closed.
-					defaultInstance.FormClosed += defaultInstance_FormClosed;
 				}
 
 				return defaultInstance;

@@ -220,6 +220,7 @@ namespace CAV_Product_Selector.Projects
 			// Add any initialization after the InitializeComponent() call
 			if (defaultInstance == null) {
 				defaultInstance = this;
+				FormClosed += defaultInstance_FormClosed;
 			}
 
 			ComponentResourceManager resources = new VAVComponentResourceManager(this.GetType(), System.Threading.Thread.CurrentThread.CurrentUICulture);
@@ -234,7 +235,6 @@ namespace CAV_Product_Selector.Projects
 			get {
 				if (defaultInstance == null) {
 					defaultInstance = new OpenProjectDialog();
-					defaultInstance.FormClosed += defaultInstance_FormClosed;
 				}
 
 				return defaultInstance;

@@ -16,7 +16,7 @@ namespace CAV_Product_Selector.Projects
 
         /// <summary>
         /// Only the first instance built, or one made by Default, is kept here; later instances
-        /// never replace it while it is set.
+        /// never replace it while it is set. Closing it clears the field.
         /// </summary>
         private static SaveProjectDialog defaultInstance;
 
@@ -29,6 +29,7 @@ namespace CAV_Product_Selector.Projects
             if (SaveProjectDialog.defaultInstance == null)
             {
                 SaveProjectDialog.defaultInstance = this;
+                FormClosed += new FormClosedEventHandler(defaultInstance_FormClosed);
             }
 
             // The culture passed in is not used by the resource manager, which looks up strings
@@ -49,7 +50,6 @@ namespace CAV_Product_Selector.Projects
                 if (SaveProjectDialog.defaultInstance == null)
                 {
                     SaveProjectDialog.defaultInstance = new SaveProjectDialog();
-                    SaveProjectDialog.defaultInstance.FormClosed += new FormClosedEventHandler(defaultInstance_FormClosed);
                 }
                 return SaveProjectDialog.defaultInstance;
             }
