@@ -205,7 +205,6 @@ namespace VAV_Damper_Selector_Database
         }
         public string[] GetColumn(string column)
         {
-            string[] ss;
             // This sort stays on the shared view after the call and affects any later enumeration
             // of RegulatorData_DV.
             RegulatorData_DV.Sort = column;
@@ -214,12 +213,10 @@ namespace VAV_Damper_Selector_Database
             {
                 list.Add(d[column].ToString());
             }
-            ss = (string[])list.ToArray(typeof(string));
-            return ss;
+            return (string[])list.ToArray(typeof(string));
         }
         public string[] GetColumnFiltered(string filterColumn, string filterValue, string returnColumn)
         {
-            string[] ss;
             DataRow[] Rows;
             // filterValue is inserted without quotes into a DataTable expression. A text value
             // must arrive already quoted, for example "'Optima-R'". A numeric value can be passed
@@ -231,8 +228,7 @@ namespace VAV_Damper_Selector_Database
             {
                 array.Add(dr[returnColumn].ToString());
             }
-            ss = (string[])array.ToArray(typeof(string));
-            return ss;
+            return (string[])array.ToArray(typeof(string));
         }
         public Dictionary<string, string> GetRow(Dictionary<string, string> filter)
         {
