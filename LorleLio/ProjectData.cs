@@ -100,8 +100,7 @@ public class ProjectData
         dataView.Sort = "table_name";
 
 
-        int myPos = dataView.Find("P" + projectNumber + "ProjectRows");
-        return !(myPos == -1);
+        return !(dataView.Find("P" + projectNumber + "ProjectRows") == -1);
 
     }
 
@@ -432,8 +431,7 @@ public class ProjectData
         DataView dataView = dataTable.DefaultView;
         dataView.Sort = "table_name";
 
-        var myPos = dataView.Find("P" + intProjectNumber + "ProjectRows");
-        return !(myPos == -1);
+        return !(dataView.Find("P" + intProjectNumber + "ProjectRows") == -1);
     }
 
     
