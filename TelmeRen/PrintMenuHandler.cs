@@ -815,12 +815,12 @@ namespace TelmeRen {
 
             // Falls back to the left margin when no column geometry exists. The value is used as
             // the X coordinate.
-            int ypoint = pageSettings.Margins.Left;
+            int xpoint = pageSettings.Margins.Left;
             if (this.PrintGridView_oColumnLefts.Count > 0) {
-                ypoint = this.PrintGridView_oColumnLefts[0];
+                xpoint = this.PrintGridView_oColumnLefts[0];
             }
 
-            return new Point(ypoint,
+            return new Point(xpoint,
                 pageSettings.Margins.Top + offset.Y + this.PrintGridView_nHeight);
         }
 
