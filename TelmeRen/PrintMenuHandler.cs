@@ -413,11 +413,11 @@ namespace TelmeRen {
                 XImage image = XImage.FromStream(png);
                 int width = (int)(((int)(double)page.Width - pageSettings.Margins.Left - pageSettings.Margins.Right) * 0.7);
 
-                height = (int)((double)width / image.PointWidth * (double)image.PointHeight); // scale image
+                height = (int)((double)width / image.PointWidth * image.PointHeight); // scale image
                 XRect rectDestination = new XRect(
                     (int)((double)page.Width / 2 - width / 2), point.Y, width, height);
 
-                XRect rectSource = new XRect(0, 0, (int)(int)image.PointWidth, (int)(int)image.PointHeight);
+                XRect rectSource = new XRect(0, 0, (int)image.PointWidth, (int)image.PointHeight);
 
                 graphics.DrawImage(image, rectDestination, rectSource, XGraphicsUnit.Point);
             } catch {
