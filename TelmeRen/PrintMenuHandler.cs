@@ -329,8 +329,7 @@ namespace TelmeRen {
         /// </summary>
         private string ChopString(string entry, XGraphics gfx, XFont font, int width) {
 
-            string s = entry;
-            string[] parts = s.Split(' ');
+            string[] parts = entry.Split(' ');
 
             for (int i = 0; i < parts.Length; i++) {
                 XSize size = gfx.MeasureString(parts[i], font);
@@ -677,9 +676,7 @@ namespace TelmeRen {
         /// </summary>
         private bool CheckString(ref string str, XGraphics gfx, XFont font, int width) {
             
-            XSize size = gfx.MeasureString(str, font);
-
-            return size.Width > width;
+            return gfx.MeasureString(str, font).Width > width;
         }
         #endregion
 
