@@ -329,8 +329,7 @@ namespace TelmeRen {
         /// </summary>
         private string ChopString(string entry, XGraphics gfx, XFont font, int width) {
 
-            string s = entry;
-            string[] parts = s.Split(' ');
+            string[] parts = entry.Split(' ');
 
             for (int i = 0; i < parts.Length; i++) {
                 XSize size = gfx.MeasureString(parts[i], font);
@@ -413,11 +412,11 @@ namespace TelmeRen {
                 XImage image = XImage.FromStream(png);
                 int width = (int)(((int)(double)page.Width - pageSettings.Margins.Left - pageSettings.Margins.Right) * 0.7);
 
-                height = (int)((double)width / image.PointWidth * (double)image.PointHeight); // scale image
+                height = (int)((double)width / image.PointWidth * image.PointHeight); // scale image
                 XRect rectDestination = new XRect(
                     (int)((double)page.Width / 2 - width / 2), point.Y, width, height);
 
-                XRect rectSource = new XRect(0, 0, (int)(int)image.PointWidth, (int)(int)image.PointHeight);
+                XRect rectSource = new XRect(0, 0, (int)image.PointWidth, (int)image.PointHeight);
 
                 graphics.DrawImage(image, rectDestination, rectSource, XGraphicsUnit.Point);
             } catch {
@@ -677,9 +676,7 @@ namespace TelmeRen {
         /// </summary>
         private bool CheckString(ref string str, XGraphics gfx, XFont font, int width) {
             
-            XSize size = gfx.MeasureString(str, font);
-
-            return size.Width > width;
+            return gfx.MeasureString(str, font).Width > width;
         }
         #endregion
 
@@ -815,12 +812,12 @@ namespace TelmeRen {
 
             // Falls back to the left margin when no column geometry exists. The value is used as
             // the X coordinate.
-            int ypoint = pageSettings.Margins.Left;
+            int xpoint = pageSettings.Margins.Left;
             if (this.PrintGridView_oColumnLefts.Count > 0) {
-                ypoint = this.PrintGridView_oColumnLefts[0];
+                xpoint = this.PrintGridView_oColumnLefts[0];
             }
 
-            return new Point(ypoint,
+            return new Point(xpoint,
                 pageSettings.Margins.Top + offset.Y + this.PrintGridView_nHeight);
         }
 
