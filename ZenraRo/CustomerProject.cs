@@ -135,10 +135,9 @@ namespace ZenraRo
         /// </summary>
         public int GetCurrentPosition()
         {
-            int count = ProjectDataView.Count;
             // The next position is one past the number of lines in the view; with no lines this
             // gives 1.
-            return count + 1;
+            return ProjectDataView.Count + 1;
         }
 
         /// <summary>
@@ -264,9 +263,9 @@ namespace ZenraRo
             {
                 myDiscount = Convert.ToDouble(ProjectDataSet.Tables[0].Rows[i]["Discount"]);
                 myGrossPrice = Convert.ToDouble(ProjectDataSet.Tables[0].Rows[i]["GrossPrice"]);
-                ProjectDataSet.Tables[0].Rows[i]["NetPrice"] = Math.Round(myGrossPrice * (1 - (Convert.ToDouble(myDiscount) / 100)), 2, MidpointRounding.ToEven);
+                ProjectDataSet.Tables[0].Rows[i]["NetPrice"] = Math.Round(myGrossPrice * (1 - (myDiscount / 100)), 2, MidpointRounding.ToEven);
                 double myNumber = Convert.ToDouble(ProjectDataSet.Tables[0].Rows[i]["myNumber"]);
-                ProjectDataSet.Tables[0].Rows[i]["TotalNetPrice"] = Math.Round(myGrossPrice * (1 - (Convert.ToDouble(myDiscount) / 100)) * myNumber, 2, MidpointRounding.ToEven);
+                ProjectDataSet.Tables[0].Rows[i]["TotalNetPrice"] = Math.Round(myGrossPrice * (1 - (myDiscount / 100)) * myNumber, 2, MidpointRounding.ToEven);
             }
         }
 
