@@ -730,11 +730,10 @@ namespace VAV_Damper_Selector_Print
         private String GetDPtValue(String dPt)
         {
             int index;
-            index = index = dPt.IndexOf('=');
+            index = dPt.IndexOf('=');
             // This returns everything after the first '='. Without an '=', IndexOf gives -1 and
             // the whole string is returned.
-            string DPt = dPt.Substring(index + 1);
-            return DPt;
+            return dPt.Substring(index + 1);
         }
 
         /// <summary>
