@@ -871,7 +871,7 @@ namespace VAV_Damper_Selector_Print
                 // Only draw the second box if there is a match in both columns
                 if (i < data.Length)
                 {
-                    rect = new RectangleF(pageSettings.Margins.Left + (float)BoxWidth, this.currentPoint.Y, (float)(Width - BoxWidth), BoxHeight);
+                    rect = new RectangleF(pageSettings.Margins.Left + BoxWidth, this.currentPoint.Y, (float)(Width - BoxWidth), BoxHeight);
                     gfx.DrawRectangle(XPens.Black, new SolidBrush(Color.White), rect);
                     gfx.DrawString(data[i], font, new XSolidBrush(XBrushes.Black), rect, XStringFormats.Center);
                 }
@@ -999,7 +999,7 @@ namespace VAV_Damper_Selector_Print
                                         font,
                                         new XSolidBrush(XColor.FromArgb(col.InheritedStyle.ForeColor.ToArgb())),
                                         new RectangleF(this.PrintGridView_oColumnLefts[nIndex],
-                                                    (float)pageSettings.Margins.Top + this.currentPoint.Y,
+                                                    pageSettings.Margins.Top + this.currentPoint.Y,
                                                     this.PrintGridView_oColumnWidths[nIndex],
                                                     this.PrintGridView_nHeight),
                                         XStringFormats.TopLeft);
@@ -1010,7 +1010,7 @@ namespace VAV_Damper_Selector_Print
                                     font,
                                     new XSolidBrush(XColor.FromArgb(col.InheritedStyle.ForeColor.ToArgb())),
                                     new RectangleF(this.PrintGridView_oColumnLefts[nIndex],
-                                                (float)pageSettings.Margins.Top + this.currentPoint.Y,
+                                                pageSettings.Margins.Top + this.currentPoint.Y,
                                                 this.PrintGridView_oColumnWidths[nIndex],
                                                 this.PrintGridView_nHeight),
                                     XStringFormats.Center);
