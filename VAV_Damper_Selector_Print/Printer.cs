@@ -326,9 +326,7 @@ namespace VAV_Damper_Selector_Print
             // This breaks every word wider than the cell by inserting a space after the longest
             // prefix that fits. The piece after the space is then chopped again recursively, so a
             // very long word becomes several lines when the formatter wraps at spaces.
-            String strTemp = entry;
-
-            String[] words = strTemp.Split(' ');
+            String[] words = entry.Split(' ');
             for (int i = 0; i < words.Length; i++)
             {
                 XSize s = gfx.MeasureString(words[i], font);
