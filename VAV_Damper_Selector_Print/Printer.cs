@@ -326,9 +326,7 @@ namespace VAV_Damper_Selector_Print
             // This breaks every word wider than the cell by inserting a space after the longest
             // prefix that fits. The piece after the space is then chopped again recursively, so a
             // very long word becomes several lines when the formatter wraps at spaces.
-            String strTemp = entry;
-
-            String[] words = strTemp.Split(' ');
+            String[] words = entry.Split(' ');
             for (int i = 0; i < words.Length; i++)
             {
                 XSize s = gfx.MeasureString(words[i], font);
@@ -730,11 +728,10 @@ namespace VAV_Damper_Selector_Print
         private String GetDPtValue(String dPt)
         {
             int index;
-            index = index = dPt.IndexOf('=');
+            index = dPt.IndexOf('=');
             // This returns everything after the first '='. Without an '=', IndexOf gives -1 and
             // the whole string is returned.
-            string DPt = dPt.Substring(index + 1);
-            return DPt;
+            return dPt.Substring(index + 1);
         }
 
         /// <summary>
@@ -872,7 +869,7 @@ namespace VAV_Damper_Selector_Print
                 // Only draw the second box if there is a match in both columns
                 if (i < data.Length)
                 {
-                    rect = new RectangleF(pageSettings.Margins.Left + (float)BoxWidth, this.currentPoint.Y, (float)(Width - BoxWidth), BoxHeight);
+                    rect = new RectangleF(pageSettings.Margins.Left + BoxWidth, this.currentPoint.Y, (float)(Width - BoxWidth), BoxHeight);
                     gfx.DrawRectangle(XPens.Black, new SolidBrush(Color.White), rect);
                     gfx.DrawString(data[i], font, new XSolidBrush(XBrushes.Black), rect, XStringFormats.Center);
                 }
@@ -1000,7 +997,7 @@ namespace VAV_Damper_Selector_Print
                                         font,
                                         new XSolidBrush(XColor.FromArgb(col.InheritedStyle.ForeColor.ToArgb())),
                                         new RectangleF(this.PrintGridView_oColumnLefts[nIndex],
-                                                    (float)pageSettings.Margins.Top + this.currentPoint.Y,
+                                                    pageSettings.Margins.Top + this.currentPoint.Y,
                                                     this.PrintGridView_oColumnWidths[nIndex],
                                                     this.PrintGridView_nHeight),
                                         XStringFormats.TopLeft);
@@ -1011,7 +1008,7 @@ namespace VAV_Damper_Selector_Print
                                     font,
                                     new XSolidBrush(XColor.FromArgb(col.InheritedStyle.ForeColor.ToArgb())),
                                     new RectangleF(this.PrintGridView_oColumnLefts[nIndex],
-                                                (float)pageSettings.Margins.Top + this.currentPoint.Y,
+                                                pageSettings.Margins.Top + this.currentPoint.Y,
                                                 this.PrintGridView_oColumnWidths[nIndex],
                                                 this.PrintGridView_nHeight),
                                     XStringFormats.Center);
