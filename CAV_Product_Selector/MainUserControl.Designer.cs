@@ -2946,7 +2946,7 @@ namespace CAV_Product_Selector {
             this.DeleteToolStripMenuItem.Size = new System.Drawing.Size(147, 22);
             this.DeleteToolStripMenuItem.Tag = "18";
             this.DeleteToolStripMenuItem.Text = "Delete Project";
-            this.DeleteToolStripMenuItem.Click += new System.EventHandler(this.ExitToolStripMenuItem_Click);
+            this.DeleteToolStripMenuItem.Click += new System.EventHandler(this.DeleteToolStripMenuItem_Click);
             // 
             // ExitToolStripMenuItem1
             // 

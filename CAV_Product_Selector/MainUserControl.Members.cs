@@ -223,7 +223,7 @@ namespace CAV_Product_Selector
         /// <summary>
         /// Serves File › Delete Project.
         /// </summary>
-        public void ExitToolStripMenuItem_Click(object sender, EventArgs e)
+        public void DeleteToolStripMenuItem_Click(object sender, EventArgs e)
         {
             DeleteProjectDialog.Default.myCurrentProject = myCurrentProject;
             DeleteProjectDialog.Default.ShowDialog();

@@ -125,7 +125,7 @@ namespace Tests.Window
             int keptNumber = library.ProjectNameExists(kept);
 
             string[] listed = null;
-            Window.Modal(() => muc.ExitToolStripMenuItem_Click(null, null), f =>
+            Window.Modal(() => muc.DeleteToolStripMenuItem_Click(null, null), f =>
             {
                 var dialog = f as DeleteProjectDialog;
                 if (dialog == null) { f.DialogResult = DialogResult.Yes; return; }
