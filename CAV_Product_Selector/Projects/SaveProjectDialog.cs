@@ -95,8 +95,8 @@ namespace CAV_Product_Selector.Projects
             int id = this.myCurrentProject.ProjectLibrary.ProjectNameExists(this.txtProjectName.Text);
             if (id != -1)
             {
-                var with_1 = System.Windows.Forms.MessageBox.Show(VAV_Damper_Selector.Languages.Language.GetString(4) + " " + this.txtProjectName.Text + " " + VAV_Damper_Selector.Languages.Language.GetString(2), VAV_Damper_Selector.Languages.Language.GetString(44), System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Exclamation);
-                if (((with_1) == (DialogResult.Yes)))
+                var result = System.Windows.Forms.MessageBox.Show(VAV_Damper_Selector.Languages.Language.GetString(4) + " " + this.txtProjectName.Text + " " + VAV_Damper_Selector.Languages.Language.GetString(2), VAV_Damper_Selector.Languages.Language.GetString(44), System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                if (result == DialogResult.Yes)
                 {
                     this.myCurrentProject.UpdateProjectInformation(id, this.txtProjectName.Text, this.txtQuoteNumber.Text, this.txtDate.Text, this.txtResponsibleSales.Text);
                 }
