@@ -267,8 +267,7 @@ namespace CAV_Product_Selector.Projects
 		private void SetUpProjectList()
 		{
 			System.Collections.Generic.List<VAV_Damper_Selector_Project.CustomerProject.ProjectHeader> lstHeader = myCurrentProject.ProjectLibrary.GetProjectHeaders();
-			foreach (VAV_Damper_Selector_Project.CustomerProject.ProjectHeader tmpLoopVariable in lstHeader) {
-				VAV_Damper_Selector_Project.CustomerProject.ProjectHeader tmpHeader = tmpLoopVariable;
+			foreach (VAV_Damper_Selector_Project.CustomerProject.ProjectHeader tmpHeader in lstHeader) {
 				// The project that is already open is left out, so it cannot be chosen here.
 				if (tmpHeader.ProjectName != myCurrentProject.ProjectName) {
 					lstProjects.Items.Add(tmpHeader.ProjectName);
