@@ -365,23 +365,23 @@ namespace CAV_Product_Selector
 
                 SetupDefaultProjectFile();
             }
-            catch (Exception expression)
+            catch (Exception ex)
             {
                 string message = "Unable to initialize application.\n\n"
-                    + expression.Message + "\n\n"
-                    + expression.TargetSite + "\n\n"
-                    + expression.Source + "\n\n"
-                    + expression.StackTrace;
+                    + ex.Message + "\n\n"
+                    + ex.TargetSite + "\n\n"
+                    + ex.Source + "\n\n"
+                    + ex.StackTrace;
 
                 // Inner exception details are appended because the outer message often holds only
                 // a wrapper.
-                if (expression.InnerException != null)
+                if (ex.InnerException != null)
                 {
                     message += "\n\n"
-                        + expression.InnerException.Message + "\n\n"
-                        + expression.InnerException.TargetSite + "\n\n"
-                        + expression.InnerException.Source + "\n\n"
-                        + expression.InnerException.StackTrace;
+                        + ex.InnerException.Message + "\n\n"
+                        + ex.InnerException.TargetSite + "\n\n"
+                        + ex.InnerException.Source + "\n\n"
+                        + ex.InnerException.StackTrace;
                 }
 
                 MessageBox.Show(message, "Error", MessageBoxButtons.OK);
