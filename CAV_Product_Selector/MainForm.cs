@@ -23,8 +23,7 @@ namespace CAV_Product_Selector
             var result = new System.Collections.Generic.List<VAV_Damper_Selector_Print.IColumn>();
             foreach (System.Windows.Forms.DataGridViewColumn dataGridViewColumn in dataGridviewColumnCollection)
             {
-                var column = new PrintableColumn(dataGridViewColumn);
-                result.Add(column);
+                result.Add(new PrintableColumn(dataGridViewColumn));
             }
 
             return result;
@@ -35,8 +34,7 @@ namespace CAV_Product_Selector
             var result = new System.Collections.Generic.List<VAV_Damper_Selector_Print.IRow>();
             foreach (System.Windows.Forms.DataGridViewRow dataGridViewRow in dataGridViewRowCollection)
             {
-                var row = new PrintableRow(dataGridViewRow);
-                result.Add(row);
+                result.Add(new PrintableRow(dataGridViewRow));
             }
 
             return result;
@@ -79,8 +77,7 @@ namespace CAV_Product_Selector
             var result = new System.Collections.Generic.List<VAV_Damper_Selector_Print.ICell>();
             foreach (DataGridViewCell dataGridViewCell in dataGridViewCellCollection)
             {
-                var cell = new PrintableCell(dataGridViewCell);
-                result.Add(cell);
+                result.Add(new PrintableCell(dataGridViewCell));
             }
 
             return result;

@@ -747,8 +747,7 @@ namespace CAV_Product_Selector
             // This only shows a message; the calculation below still runs with the entered values.
             if (MinAirflow > MaxAirflow)
             {
-                string value = "Air Flow minimum cannot be greater than " + MaxAirflow;
-                MessageBox.Show(value);
+                MessageBox.Show("Air Flow minimum cannot be greater than " + MaxAirflow);
             } 
             else 
             {
