@@ -10,7 +10,7 @@ using Xunit;
 namespace Tests.Window
 {
     /// <summary>
-    /// Issue 10: the window starts, follows the regulator choices, calculates and adds to the project.
+    /// The window starts, follows the regulator choices, calculates and adds to the project.
     /// </summary>
     [Collection("Window")]
     public class MainWindowTests

@@ -11,7 +11,7 @@ using Xunit;
 namespace Tests.Window
 {
     /// <summary>
-    /// Issue 7: the File menu's project dialogs and the Language menu, run as the window runs them.
+    /// The File menu's project dialogs and the Language menu, run as the window runs them.
     /// </summary>
     [Collection("Window")]
     public class MenuTests
