@@ -11,7 +11,7 @@ using Xunit;
 namespace Tests.Window
 {
     /// <summary>
-    /// Issue 7: the File menu's project dialogs and the Language menu, run as the window runs them.
+    /// The File menu's project dialogs and the Language menu, run as the window runs them.
     /// </summary>
     [Collection("Window")]
     public class MenuTests
@@ -125,7 +125,7 @@ namespace Tests.Window
             int keptNumber = library.ProjectNameExists(kept);
 
             string[] listed = null;
-            Window.Modal(() => muc.ExitToolStripMenuItem_Click(null, null), f =>
+            Window.Modal(() => muc.DeleteToolStripMenuItem_Click(null, null), f =>
             {
                 var dialog = f as DeleteProjectDialog;
                 if (dialog == null) { f.DialogResult = DialogResult.Yes; return; }
