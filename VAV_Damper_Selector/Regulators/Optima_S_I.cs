@@ -94,6 +94,7 @@ namespace VAV_Damper_Selector.Regulators
         {
             SoundData sd = new SoundData(pt);
 
+            double b63Hz = 0.0;
             double b125Hz = 0.0;
             double b250Hz = 0.0;
             double b500Hz = 0.0;
@@ -102,7 +103,6 @@ namespace VAV_Damper_Selector.Regulators
             double b4000Hz = 0.0;
             double b8000Hz = 0.0;
             double total = 0.0;
-            double additional = 0.0;
 
             double scale = 0.0;
 
@@ -176,19 +176,19 @@ namespace VAV_Damper_Selector.Regulators
             // pressure p: (a·lnA + b)·lnQ + (c·lnp + d)·lnA + (e·lnp + f). Only the constants
             // differ per band. A zero or negative airflow, area or pressure makes Math.Log return
             // -Infinity or NaN, and casting that to int gives no meaningful level.
-            b125Hz = (2.83152289018188 * Math.Log(area) + 13.6481616781834) * Math.Log(airflow) + (-3.37453738690421 * Math.Log(pressure) + -5.27638684274867) * Math.Log(area) + (2.7766830308219 * Math.Log(pressure) + -70.1371774507144);
-            b250Hz = (2.80055714480923 * Math.Log(area) + 13.5953179197254) * Math.Log(airflow) + (-3.42952416964726 * Math.Log(pressure) + -4.73660438293627) * Math.Log(area) + (2.75080878660578 * Math.Log(pressure) + -67.7415053658604);
-            b500Hz = (2.78688587720732 * Math.Log(area) + 13.5869464320726) * Math.Log(airflow) + (-3.36125781281168 * Math.Log(pressure) + -6.29475721808584) * Math.Log(area) + (2.78426151709555 * Math.Log(pressure) + -68.3536630205943);
-            b1000Hz = (2.80803314544336 * Math.Log(area) + 13.6005964643176) * Math.Log(airflow) + (-3.51711184764167 * Math.Log(pressure) + -5.21787146584836) * Math.Log(area) + (2.69969691127295 * Math.Log(pressure) + -68.2544160389338);
-            b2000Hz = (2.81298662480467 * Math.Log(area) + 13.6122551580024) * Math.Log(airflow) + (-3.3357508335826 * Math.Log(pressure) + -5.3456696040658) * Math.Log(area) + (2.86012768282484 * Math.Log(pressure) + -64.1821690662008);
-            b4000Hz = (2.80099572347736 * Math.Log(area) + 13.6046142761802) * Math.Log(airflow) + (-3.41543105122504 * Math.Log(pressure) + -4.83669740177629) * Math.Log(area) + (2.65020603475471 * Math.Log(pressure) + -65.8992642313259);
-            b8000Hz = (2.79599841075496 * Math.Log(area) + 13.6142505594673) * Math.Log(airflow) + (-3.53340065012519 * Math.Log(pressure) + -4.17487297725602) * Math.Log(area) + (2.51423005688811 * Math.Log(pressure) + -73.1468957521733);
-            total = (2.78310312527912 * Math.Log(area) + 13.5965184133978) * Math.Log(airflow) + (-3.39304843975804 * Math.Log(pressure) + -4.88121022056782) * Math.Log(area) + (2.87514022186989 * Math.Log(pressure) + -79.8966211804809);
-            additional = (2.80347282202715 * Math.Log(area) + 13.6046828401204) * Math.Log(airflow) + (-3.39642685628385 * Math.Log(pressure) + -5.31746158492921) * Math.Log(area) + (2.77203579928333 * Math.Log(pressure) + -59.1285634555192);
+            b63Hz = (2.83152289018188 * Math.Log(area) + 13.6481616781834) * Math.Log(airflow) + (-3.37453738690421 * Math.Log(pressure) + -5.27638684274867) * Math.Log(area) + (2.7766830308219 * Math.Log(pressure) + -70.1371774507144);
+            b125Hz = (2.80055714480923 * Math.Log(area) + 13.5953179197254) * Math.Log(airflow) + (-3.42952416964726 * Math.Log(pressure) + -4.73660438293627) * Math.Log(area) + (2.75080878660578 * Math.Log(pressure) + -67.7415053658604);
+            b250Hz = (2.78688587720732 * Math.Log(area) + 13.5869464320726) * Math.Log(airflow) + (-3.36125781281168 * Math.Log(pressure) + -6.29475721808584) * Math.Log(area) + (2.78426151709555 * Math.Log(pressure) + -68.3536630205943);
+            b500Hz = (2.80803314544336 * Math.Log(area) + 13.6005964643176) * Math.Log(airflow) + (-3.51711184764167 * Math.Log(pressure) + -5.21787146584836) * Math.Log(area) + (2.69969691127295 * Math.Log(pressure) + -68.2544160389338);
+            b1000Hz = (2.81298662480467 * Math.Log(area) + 13.6122551580024) * Math.Log(airflow) + (-3.3357508335826 * Math.Log(pressure) + -5.3456696040658) * Math.Log(area) + (2.86012768282484 * Math.Log(pressure) + -64.1821690662008);
+            b2000Hz = (2.80099572347736 * Math.Log(area) + 13.6046142761802) * Math.Log(airflow) + (-3.41543105122504 * Math.Log(pressure) + -4.83669740177629) * Math.Log(area) + (2.65020603475471 * Math.Log(pressure) + -65.8992642313259);
+            b4000Hz = (2.79599841075496 * Math.Log(area) + 13.6142505594673) * Math.Log(airflow) + (-3.53340065012519 * Math.Log(pressure) + -4.17487297725602) * Math.Log(area) + (2.51423005688811 * Math.Log(pressure) + -73.1468957521733);
+            b8000Hz = (2.78310312527912 * Math.Log(area) + 13.5965184133978) * Math.Log(airflow) + (-3.39304843975804 * Math.Log(pressure) + -4.88121022056782) * Math.Log(area) + (2.87514022186989 * Math.Log(pressure) + -79.8966211804809);
+            total = (2.80347282202715 * Math.Log(area) + 13.6046828401204) * Math.Log(airflow) + (-3.39642685628385 * Math.Log(pressure) + -5.31746158492921) * Math.Log(area) + (2.77203579928333 * Math.Log(pressure) + -59.1285634555192);
 
             // Math.Round rounds midpoints to the even integer, so 62.5 becomes 62 and 63.5 becomes
             // 64.
-            sd.SetData((int)Math.Round(b125Hz), (int)Math.Round(b250Hz), (int)Math.Round(b500Hz), (int)Math.Round(b1000Hz), (int)Math.Round(b2000Hz), (int)Math.Round(b4000Hz), (int)Math.Round(b8000Hz), (int)Math.Round(total), (int)Math.Round(additional));
+            sd.SetData((int)Math.Round(b63Hz), (int)Math.Round(b125Hz), (int)Math.Round(b250Hz), (int)Math.Round(b500Hz), (int)Math.Round(b1000Hz), (int)Math.Round(b2000Hz), (int)Math.Round(b4000Hz), (int)Math.Round(b8000Hz), (int)Math.Round(total));
             return sd;
         }
 
