@@ -69,15 +69,15 @@ namespace VAV_Damper_Selector.Regulators
         {
             SoundData sd = new SoundData(pt);
 
-            double Lae1 = 0;
-            double Lae2 = 0;
-            double Lae3 = 0;
-            double Lae4 = 0;
-            double Lae5 = 0;
-            double Lae6 = 0;
-            double Lae7 = 0;
-            double Lae8 = 0;
-            double Lae9 = 0;
+            double b125Hz = 0;
+            double b1000Hz = 0;
+            double b250Hz = 0;
+            double b2000Hz = 0;
+            double b4000Hz = 0;
+            double b500Hz = 0;
+            double b8000Hz = 0;
+            double total = 0;
+            double b63Hz = 0;
 
             double width = Convert.ToDouble(Dimension1);
             double height = Convert.ToDouble(Dimension2);
@@ -91,37 +91,37 @@ namespace VAV_Damper_Selector.Regulators
 
             // There is no size branch here, so every size gets computed levels. Each band has its
             // own slopes, unlike the round model.
-            Lae9 = (2.83152289018188 * Math.Log(ak) + 13.6481616781834) * Math.Log(qv) +
+            b63Hz = (2.83152289018188 * Math.Log(ak) + 13.6481616781834) * Math.Log(qv) +
                    (-3.37453738690421 * Math.Log(lp) - 5.27638684274867) * Math.Log(ak) +
                    (2.7766830308219 * Math.Log(lp) - 70.1371774507144);
-            Lae1 = (2.80055714480923 * Math.Log(ak) + 13.5953179197254) * Math.Log(qv) +
+            b125Hz = (2.80055714480923 * Math.Log(ak) + 13.5953179197254) * Math.Log(qv) +
                    (-3.42952416964726 * Math.Log(lp) - 4.73660438293627) * Math.Log(ak) +
                    (2.75080878660578 * Math.Log(lp) - 67.7415053658604);
-            Lae3 = (2.78688587720732 * Math.Log(ak) + 13.5869464320726) * Math.Log(qv) +
+            b250Hz = (2.78688587720732 * Math.Log(ak) + 13.5869464320726) * Math.Log(qv) +
                    (-3.36125781281168 * Math.Log(lp) - 6.29475721808584) * Math.Log(ak) +
                    (2.78426151709555 * Math.Log(lp) - 68.3536630205943);
-            Lae6 = (2.80803314544336 * Math.Log(ak) + 13.6005964643176) * Math.Log(qv) +
+            b500Hz = (2.80803314544336 * Math.Log(ak) + 13.6005964643176) * Math.Log(qv) +
                    (-3.51711184764167 * Math.Log(lp) - 5.21787146584836) * Math.Log(ak) +
                    (2.69969691127295 * Math.Log(lp) - 68.2544160389338);
-            Lae2 = (2.81298662480467 * Math.Log(ak) + 13.6122551580024) * Math.Log(qv) +
+            b1000Hz = (2.81298662480467 * Math.Log(ak) + 13.6122551580024) * Math.Log(qv) +
                    (-3.3357508335826 * Math.Log(lp) - 5.3456696040658) * Math.Log(ak) +
                    (2.86012768282484 * Math.Log(lp) - 64.1821690662008);
-            Lae4 = (2.80099572347736 * Math.Log(ak) + 13.6046142761802) * Math.Log(qv) +
+            b2000Hz = (2.80099572347736 * Math.Log(ak) + 13.6046142761802) * Math.Log(qv) +
                    (-3.41543105122504 * Math.Log(lp) - 4.83669740177629) * Math.Log(ak) +
                    (2.65020603475471 * Math.Log(lp) - 65.8992642313259);
-            Lae5 = (2.79599841075496 * Math.Log(ak) + 13.6142505594673) * Math.Log(qv) +
+            b4000Hz = (2.79599841075496 * Math.Log(ak) + 13.6142505594673) * Math.Log(qv) +
                    (-3.53340065012519 * Math.Log(lp) - 4.17487297725602) * Math.Log(ak) +
                    (2.51423005688811 * Math.Log(lp) - 73.1468957521733);
-            Lae7 = (2.78310312527912 * Math.Log(ak) + 13.5965184133978) * Math.Log(qv) +
+            b8000Hz = (2.78310312527912 * Math.Log(ak) + 13.5965184133978) * Math.Log(qv) +
                    (-3.39304843975804 * Math.Log(lp) - 4.88121022056782) * Math.Log(ak) +
                    (2.87514022186989 * Math.Log(lp) - 79.8966211804809);
-            Lae8 = (2.80347282202715 * Math.Log(ak) + 13.6046828401204) * Math.Log(qv) +
+            total = (2.80347282202715 * Math.Log(ak) + 13.6046828401204) * Math.Log(qv) +
                    (-3.39642685628385 * Math.Log(lp) - 5.31746158492921) * Math.Log(ak) +
                    (2.77203579928333 * Math.Log(lp) - 59.1285634555192);
 
             // Same argument order as the round model, so each level lands in the same band
             // position.
-            sd.SetData((int)Math.Round(Lae9), (int)Math.Round(Lae1), (int)Math.Round(Lae3), (int)Math.Round(Lae6), (int)Math.Round(Lae2), (int)Math.Round(Lae4), (int)Math.Round(Lae5), (int)Math.Round(Lae7), (int)Math.Round(Lae8));
+            sd.SetData((int)Math.Round(b63Hz), (int)Math.Round(b125Hz), (int)Math.Round(b250Hz), (int)Math.Round(b500Hz), (int)Math.Round(b1000Hz), (int)Math.Round(b2000Hz), (int)Math.Round(b4000Hz), (int)Math.Round(b8000Hz), (int)Math.Round(total));
 
             return sd;
         }
