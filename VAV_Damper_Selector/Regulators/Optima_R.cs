@@ -98,9 +98,9 @@ namespace VAV_Damper_Selector.Regulators
 
             double dim1 = Convert.ToDouble(Dimension1);
 
-            // Example: dim1 = 125 gives area = 0.0625, so D_Square = π·0.0625² ≈ 0.01227.
-            double area = dim1 / 2000.0;
-            double D_Square = 3.141592653589793 * area * area;
+            // Example: dim1 = 125 gives radius = 0.0625, so D_Square = π·0.0625² ≈ 0.01227.
+            double radius = dim1 / 2000.0;
+            double D_Square = Math.PI * radius * radius;
 
             double airflow = GetAirflowForCalculations();
             double x = Math.Pow(D_Square, -2.33700343234471);
@@ -224,8 +224,8 @@ namespace VAV_Damper_Selector.Regulators
             double dim1 = Convert.ToDouble(Dimension1);
 
             // The radius and area are derived the same way as in the discharged calculation.
-            double area = dim1 / 2000.0;
-            double D_Square = 3.141592653589793 * area * area;
+            double radius = dim1 / 2000.0;
+            double D_Square = Math.PI * radius * radius;
 
             double airflow = GetAirflowForCalculations();
             double x = Math.Pow(D_Square, -2.33700343234471);
