@@ -189,7 +189,7 @@ namespace VAV_Damper_Selector.Regulators
             double dim1_2 = dim1 / 2000.0;
             // The diameter in mm is halved and turned into a radius in m, as in Optima_R. For
             // example, 200 gives π·0.1² ≈ 0.0314 m².
-            double D_Square = 3.141592653589793 * dim1_2 * dim1_2;
+            double D_Square = Math.PI * dim1_2 * dim1_2;
             double airflow = GetAirflowForCalculations();
 
             double area = (6.62769970426621E-09 * Math.Pow(D_Square, -2.22274499071109)) * Math.Pow(airflow, 2.0) +
