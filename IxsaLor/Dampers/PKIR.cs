@@ -161,7 +161,7 @@ namespace IxsaLor.Dampers
             {
                 // Mechanism values below 21 select the manual drawing. GetWeight and GetGrossPrice
                 // split manual and servo at the same value, so change them together.
-                if ((int)this.Mechanism < 21) return IxsaLor.Resources.Resources._2G_PKIR_manual_dimensions;
+                if (this.Mechanism < MechanismType.DV7) return IxsaLor.Resources.Resources._2G_PKIR_manual_dimensions;
                 else return IxsaLor.Resources.Resources._2G_PKIR_servo_dimensions;
             }
         }
@@ -364,7 +364,7 @@ namespace IxsaLor.Dampers
         {
             // Both branches read the same table; only the column differs, KgManual below 21 and
             // KgServo from 21 up.
-            if ((int)this.Mechanism < 21)
+            if (this.Mechanism < MechanismType.DV7)
             {
                 DamperData.LoadWeights(this.ToString());
                 DamperData.DamperData_DV.Sort = "Size";
@@ -389,13 +389,13 @@ namespace IxsaLor.Dampers
             {
 
             // An unset class returns 0 before any table is loaded.
-            if ((int)this.FireResistance == (int)FireResistance.NOTSET) return 0.0;
+            if (this.FireResistance == FireResistance.NOTSET) return 0.0;
             int MyRow;
             bool Servo;
             string sMechanism;
             string sFireResistance;
 
-            Servo = ((int)this.Mechanism < 21 ? false : true);
+            Servo = (this.Mechanism < MechanismType.DV7 ? false : true);
             string strWidth = "L" + this.Width.ToString();
 
             sMechanism = FireDamperBase.MechanismToString(this.Mechanism);

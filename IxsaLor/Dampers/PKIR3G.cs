@@ -87,7 +87,7 @@ namespace IxsaLor.Dampers
             get
             {
                 // Same threshold of 21 as GetWeight and GetGrossPrice.
-                if ((int)this.Mechanism < 21) return IxsaLor.Resources.Resources._3G_PKIR_dimensions_manual;
+                if (this.Mechanism < MechanismType.DV7) return IxsaLor.Resources.Resources._3G_PKIR_dimensions_manual;
                 else return IxsaLor.Resources.Resources._3G_PKIR_dimensions_servo;
             }
         }
@@ -275,7 +275,7 @@ namespace IxsaLor.Dampers
             double dBGWeight = 0.0;
             int MyRow = 0;
             // Same table for both branches; only the KgManual or KgServo column differs.
-            if ((int)this.Mechanism < 21)
+            if (this.Mechanism < MechanismType.DV7)
             {
                 DamperData.LoadWeights(this.ToString());
                 DamperData.DamperData_DV.Sort = "Size";
@@ -309,7 +309,7 @@ namespace IxsaLor.Dampers
             string strWidth = "L" + this.Width.ToString();
             string myElvisCode;
 
-            Servo = ((int)this.Mechanism < 21 ? false : true);
+            Servo = (this.Mechanism < MechanismType.DV7 ? false : true);
 
             sMechanism = FireDamperBase.MechanismToString(this.Mechanism);
 

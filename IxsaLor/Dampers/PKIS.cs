@@ -547,7 +547,7 @@ namespace IxsaLor.Dampers
             {
                 // Mechanism values from 21 upward count as servo. The same threshold selects the
                 // -HIGH/-LOW price code below.
-                bIsServo = (int)Mechanism >= 21;
+                bIsServo = Mechanism >= MechanismType.DV7;
                 column = "L" + Width.ToString();
                 strMech = MechanismToString(Mechanism);				
                 strEIS = EISToString(FireResistance);
@@ -558,7 +558,7 @@ namespace IxsaLor.Dampers
 
                 dDamperPrice = System.Convert.ToDouble(DamperData.DamperData_DV[iRow][column]);
 
-                if ((int)Mechanism >= 21)
+                if (Mechanism >= MechanismType.DV7)
                 {
                     // servo mechanisms need price codes with a HIGH or LOW suffix
                     if(Width / 1000 * Height / 1000 > 0.32)
@@ -569,7 +569,7 @@ namespace IxsaLor.Dampers
 
                 // Mechanism value 0 adds no mechanism price. Other values read the column named by
                 // the mechanism code from row 0 of the mechanism price table.
-                if((int)Mechanism == 0)
+                if(Mechanism == MechanismType.ZV)
                     dMechanismPrice = 0;
                 else
                 {

@@ -81,7 +81,7 @@ namespace IxsaLor.Dampers
             {
                 // Mechanism values below 21 get the manual drawing. This matches the servo
                 // threshold used in GetGrossPrice.
-                if((int)Mechanism < 21)
+                if(Mechanism < MechanismType.DV7)
                 {
                     return Resources.Resources._3G_PKIS_dimensions_manual;
                 }
@@ -316,7 +316,7 @@ namespace IxsaLor.Dampers
 
             try
             {
-                bIsServo = (int)Mechanism >= 21;
+                bIsServo = Mechanism >= MechanismType.DV7;
 
                 string column = "L" + Width.ToString();
                 strMech = MechanismToString(Mechanism);				
