@@ -265,7 +265,7 @@ namespace IxsaLor.Dampers
                     strHeight = System.Convert.ToDouble(Dimension2);
 
                     // For example, 500x300 gives 800 × 0.0059 = 4.72.
-                    weight = (double)(strWidth + strHeight) * 0.0059;
+                    weight = (strWidth + strHeight) * 0.0059;
                 }
 
                 return weight;

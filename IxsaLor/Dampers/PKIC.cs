@@ -169,8 +169,8 @@ namespace IxsaLor.Dampers
             // Gross area in m² from a diameter in mm. The net area subtracts a blade strip of D ×
             // thickness. With D = 160 and a 2 mm blade: A ≈ 0.02011, strip 0.00032, net ≈ 0.01979,
             // and A / ANETTO ≈ 1.016.
-            A = System.Math.PI * Math.Pow((double)Diameter / 1000.0, 2.0) / 4.0;
-            double ANETTO = A - ((double)Diameter / 1000.0) * (DamperData.GetBladeThickness(ToString(), "") / 1000.0);
+            A = System.Math.PI * Math.Pow(Diameter / 1000.0, 2.0) / 4.0;
+            double ANETTO = A - (Diameter / 1000.0) * (DamperData.GetBladeThickness(ToString(), "") / 1000.0);
             double K1 = 1.0;
             K1 = DamperData.GetK1(ToString(), "", Diameter);
             // The result is the square of (A / ANETTO × AirFlow / K1). A K1 of zero gives
@@ -189,7 +189,7 @@ namespace IxsaLor.Dampers
             // A here holds the blade thickness in mm, not an area. The net area matches the one
             // used for the pressure drop.
             A = DamperData.GetBladeThickness(ToString(), "");
-            Anetto = siivunta - ((double)Diameter / 1000.0) * (A / 1000.0);
+            Anetto = siivunta - (Diameter / 1000.0) * (A / 1000.0);
             return Anetto;
         }
 
@@ -202,7 +202,7 @@ namespace IxsaLor.Dampers
         {
             double D = 0.0;
             // For example, D = 160 gives 57.
-            D = (double)Diameter / 2.0 - 23.0;
+            D = Diameter / 2.0 - 23.0;
             return D;
         }
 

@@ -257,7 +257,7 @@ namespace IxsaLor.Dampers
             double a = 0;
 
             // π/4 times the squared Diameter/1000. A diameter of 200 gives 0.0314.
-            OriginalArea = ((Math.PI) * Math.Pow((((double)this.Diameter) / 1000), 2)) / 4;
+            OriginalArea = ((Math.PI) * Math.Pow((this.Diameter / 1000), 2)) / 4;
 
             string myFireResistance = FireDamperBase.EISToString(this.FireResistance);
 
@@ -265,7 +265,7 @@ namespace IxsaLor.Dampers
 
             // The blade is removed as a strip of diameter × thickness. Example: diameter 200 and
             // thickness 20 give 0.0314 − 0.2·0.02 = 0.0274.
-            FreeArea = OriginalArea - ((double)this.Diameter / 1000) * (ThicknessOfBlade / 1000);
+            FreeArea = OriginalArea - (this.Diameter / 1000) * (ThicknessOfBlade / 1000);
 
             //f(dP) = Q^n (where Q = AirFlow)
 
@@ -283,13 +283,13 @@ namespace IxsaLor.Dampers
         {
             double FreeArea = 0;
 
-            double OriginalArea = (Math.PI * Math.Pow(((double)this.Diameter / 1000), 2)) / 4;
+            double OriginalArea = (Math.PI * Math.Pow((this.Diameter / 1000), 2)) / 4;
 
             string myFireResistance = FireDamperBase.EISToString(this.FireResistance);
 
             double ThicknessOfBlade = DamperData.GetBladeThickness(this.ToString(), myFireResistance);
 
-            FreeArea = OriginalArea - ((double)this.Diameter / 1000) * (ThicknessOfBlade / 1000);
+            FreeArea = OriginalArea - (this.Diameter / 1000) * (ThicknessOfBlade / 1000);
 
             return FreeArea;
         }

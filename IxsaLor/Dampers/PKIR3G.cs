@@ -181,7 +181,7 @@ namespace IxsaLor.Dampers
             double FreeArea = 0;
             double a = 0;
 
-            OriginalArea = ((Math.PI) * Math.Pow((((double)this.Diameter) / 1000), 2)) / 4;
+            OriginalArea = ((Math.PI) * Math.Pow((this.Diameter / 1000), 2)) / 4;
 
             string myFireResistance = FireDamperBase.EISToString(this.FireResistance);
 
@@ -190,7 +190,7 @@ namespace IxsaLor.Dampers
             // value.
             double ThicknessOfBlade = DamperData.GetBladeThickness(this.ToString(), myFireResistance);
 
-            FreeArea = OriginalArea - ((double)this.Diameter / 1000) * (ThicknessOfBlade / 1000);
+            FreeArea = OriginalArea - (this.Diameter / 1000) * (ThicknessOfBlade / 1000);
 
             //f(dP) = Q^n (where Q = AirFlow)
 
@@ -204,12 +204,12 @@ namespace IxsaLor.Dampers
             double FreeArea = 0;
 
             // Example: diameter 250 gives π·0.25²/4 ≈ 0.0491 before the blade strip is removed.
-            double OriginalArea = (Math.PI * Math.Pow(((double)this.Diameter / 1000), 2)) / 4;
+            double OriginalArea = (Math.PI * Math.Pow((this.Diameter / 1000), 2)) / 4;
 
             // 3G is only EI90S
             double ThicknessOfBlade = DamperData.GetBladeThickness(this.ToString(), myEI90SString);
 
-            FreeArea = OriginalArea - ((double)this.Diameter / 1000) * (ThicknessOfBlade / 1000);
+            FreeArea = OriginalArea - (this.Diameter / 1000) * (ThicknessOfBlade / 1000);
 
             return FreeArea;
         }

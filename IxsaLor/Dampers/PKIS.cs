@@ -260,7 +260,7 @@ namespace IxsaLor.Dampers
             double dArea = 0;
             double dK = 0;
 
-            dArea = (double)Width / 1000 * (double)Height / 1000;
+            dArea = Width / 1000 * Height / 1000;
             string strResistance = EISToString(FireResistance);
 
             // Ratings other than EI90S and EI120S leave dK at 0, so the division gives Infinity,
@@ -288,7 +288,7 @@ namespace IxsaLor.Dampers
             double dBladeThickness = DamperData.GetBladeThickness(this.ToString(), strResistance);
             double dHeight = Height - dBladeThickness;
 
-            dArea = (double)Width / 1000 * dHeight / 1000;
+            dArea = Width / 1000 * dHeight / 1000;
 
             return dArea;
         }

@@ -199,7 +199,7 @@ namespace IxsaLor.Dampers
             double dArea = 0;
             double dK = 0;
 
-            dArea = (double)Width / 1000 * (double)Height / 1000;
+            dArea = Width / 1000 * Height / 1000;
             string strResistance = myEI90SString;
 
             dK = DamperData.GetK1(this.ToString(), myEI90SString, 0) * Math.Pow(dArea, DamperData.GetK2(this.ToString(), strResistance));
@@ -214,7 +214,7 @@ namespace IxsaLor.Dampers
             double dBladeThickness = DamperData.GetBladeThickness(this.ToString(), strResistance);
             double dHeight = Height - dBladeThickness;
 
-            dArea = (double)Width / 1000 * dHeight / 1000;
+            dArea = Width / 1000 * dHeight / 1000;
 
             return dArea;
         }
