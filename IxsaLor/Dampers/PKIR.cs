@@ -350,9 +350,9 @@ namespace IxsaLor.Dampers
 
                 // The direct cast unboxes only a stored double. Any other cell type, a missing row
                 // or a missing column throws, and the catch returns 0.
-                double Gewicht = (double)DamperData.DamperData_DV[Index1][strMechanism];
+                double volume = (double)DamperData.DamperData_DV[Index1][strMechanism];
 
-                return Gewicht * 1000;
+                return volume * 1000;
             }
             catch (Exception)
             {

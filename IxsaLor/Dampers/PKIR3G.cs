@@ -260,9 +260,9 @@ namespace IxsaLor.Dampers
 
                 // The cast unboxes only a stored double. A missing row, a missing column or
                 // another type ends in the catch and gives 0.
-                double Gewicht = (double)DamperData.DamperData_DV[Index1][strMechanism];
+                double volume = (double)DamperData.DamperData_DV[Index1][strMechanism];
 
-                return Gewicht * 1000;
+                return volume * 1000;
             }
             catch (Exception)
             {
