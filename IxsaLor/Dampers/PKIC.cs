@@ -76,9 +76,7 @@ namespace IxsaLor.Dampers
         {
             get
             {
-                Bitmap line;
-                line = Resources.Resources.PKIC;
-                return (line);
+                return Resources.Resources.PKIC;
             }
         }
 
@@ -181,15 +179,14 @@ namespace IxsaLor.Dampers
 
         public override double CalculateFreeArea()
         {
-            double A = 0.0;
+            double bladeThickness = 0.0;
             double Anetto = 0.0;
-            double siivunta;
+            double grossArea;
             
-            siivunta = System.Math.PI * Math.Pow(Diameter / 1000.0, 2.0) / 4.0;
-            // A here holds the blade thickness in mm, not an area. The net area matches the one
-            // used for the pressure drop.
-            A = DamperData.GetBladeThickness(ToString(), "");
-            Anetto = siivunta - (Diameter / 1000.0) * (A / 1000.0);
+            grossArea = System.Math.PI * Math.Pow(Diameter / 1000.0, 2.0) / 4.0;
+            // The blade thickness is in mm. The net area matches the one used for the pressure drop.
+            bladeThickness = DamperData.GetBladeThickness(ToString(), "");
+            Anetto = grossArea - (Diameter / 1000.0) * (bladeThickness / 1000.0);
             return Anetto;
         }
 
@@ -200,10 +197,8 @@ namespace IxsaLor.Dampers
 
         public override double GetR1()
         {
-            double D = 0.0;
             // For example, D = 160 gives 57.
-            D = Diameter / 2.0 - 23.0;
-            return D;
+            return Diameter / 2.0 - 23.0;
         }
 
         public override double GetR2()
@@ -214,7 +209,7 @@ namespace IxsaLor.Dampers
         public override double GetVolume()
         {
             int row = 0;
-            double double_sort = 0.0;
+            double double_volume = 0.0;
             try
             {
                 DamperData.LoadVolumes(ToString(), "");
@@ -222,8 +217,8 @@ namespace IxsaLor.Dampers
                 // A diameter missing from the table makes Find return -1, the indexer then throws,
                 // and 0.0 is returned. The table value is scaled by 1000.
                 row = DamperData.DamperData_DV.Find(Diameter);
-                double_sort = System.Convert.ToDouble(DamperData.DamperData_DV[row]["VOLUME"]);
-                return double_sort * 1000.0;
+                double_volume = System.Convert.ToDouble(DamperData.DamperData_DV[row]["VOLUME"]);
+                return double_volume * 1000.0;
             }
             catch (Exception)
             {
@@ -256,11 +251,11 @@ namespace IxsaLor.Dampers
             int rowD;
             double p = 0.0;
             double double_price = 0.0;
-            string price;
+            string priceColumn;
             string string_mech;
             // Relies on the declaration order of MechanismType. DV7 and every value declared after
             // it pass true to GetLocalMarketGrossPrice.
-            bool b_vip = this.Mechanism >= MechanismType.DV7;
+            bool b_servo = this.Mechanism >= MechanismType.DV7;
             try
             {
                 string_mech = FireDamperBase.MechanismToString(this.Mechanism);
@@ -271,24 +266,24 @@ namespace IxsaLor.Dampers
                 rowD = DamperData.DamperData_DV.Find((int)Diameter);
                 if (-1 == rowD)
                     return 0;
-                price = null;
+                priceColumn = null;
                 // The column name is the resistance plus the mechanism, for example "EI60SDV1-2".
                 // Anything other than EI60S or EI90S reads the EI120S columns.
                 switch (FireResistance)
                 {
                     case (FireResistance.EI60S):
-                        price = myEI60SString + string_mech;
+                        priceColumn = myEI60SString + string_mech;
                         break;
                     case (FireResistance.EI90S):
-                        price = myEI90SString + string_mech;
+                        priceColumn = myEI90SString + string_mech;
                         break;
                     default:
-                        price = myEI120SString + string_mech;
+                        priceColumn = myEI120SString + string_mech;
                         break;
                 }
-                p = System.Convert.ToDouble(DamperData.DamperData_DV[rowD][price]);
+                p = System.Convert.ToDouble(DamperData.DamperData_DV[rowD][priceColumn]);
                 double_price = (p * Language.CurrencyCoefficient(this.ToString(), FireDamperBase.EISToString(this.FireResistance)));
-                return Language.GetLocalMarketGrossPrice(double_price, b_vip, true);
+                return Language.GetLocalMarketGrossPrice(double_price, b_servo, true);
             }
             catch (Exception)
             {
