@@ -34,12 +34,12 @@ namespace IxsaLor.Dampers
                 // DataView.Find searches on the Sort column, so Sort must be set after loading and
                 // before Find.
                 DamperData.DamperData_DV.Sort = "ELVIS_CODE";
-                int int_num1 = DamperData.DamperData_DV.Find(string_ELVIS);
-                if (int_num1 == -1)
+                int int_row = DamperData.DamperData_DV.Find(string_ELVIS);
+                if (int_row == -1)
                 {
                     return "B400";
                 }
-                return (DamperData.DamperData_DV[int_num1]["ART_NO"].ToString());
+                return (DamperData.DamperData_DV[int_row]["ART_NO"].ToString());
             }
         }
 
@@ -157,25 +157,24 @@ namespace IxsaLor.Dampers
                     double double_price = 0.0;
                     if (IsCircular)
                     {
-                        string string_temp = ElvisCode;
-                        if (string_temp.Contains("PKIC"))
+                        if (ElvisCode.Contains("PKIC"))
                         {
                             DamperData.LoadCoverPlatePrices("PRC");
                             DamperData.DamperData_DV.Sort = "DN";
-                            int int_returnPrice = DamperData.DamperData_DV.Find(Dimension1);
-                            double_price = System.Convert.ToDouble(DamperData.DamperData_DV[int_returnPrice]["PR"]);
+                            int int_row = DamperData.DamperData_DV.Find(Dimension1);
+                            double_price = System.Convert.ToDouble(DamperData.DamperData_DV[int_row]["PR"]);
                         }
                         else
                         {
                             DamperData.LoadCoverPlatePrices("PRR");
                             DamperData.DamperData_DV.Sort = "DN";
-                            int int_returnPrice = DamperData.DamperData_DV.Find(Dimension1);
-                            double_price = System.Convert.ToDouble(DamperData.DamperData_DV[int_returnPrice]["PR"]);
+                            int int_row = DamperData.DamperData_DV.Find(Dimension1);
+                            double_price = System.Convert.ToDouble(DamperData.DamperData_DV[int_row]["PR"]);
                         }
                     }
                     else
                     {
-                        int int_returnPrices;
+                        int int_row;
                         double width = System.Convert.ToDouble(Dimension1);
                         double height = System.Convert.ToDouble(Dimension2);
                         double W = ModifyWidthForpriceListLength(width);
@@ -183,11 +182,11 @@ namespace IxsaLor.Dampers
                         // Price columns are named by the rounded width and rows are found by the
                         // rounded height in "H". For example, 300x420 reads column "L315" in row
                         // 450.
-                        string priceRow = "L" + W.ToString();
+                        string priceColumn = "L" + W.ToString();
                         DamperData.LoadCoverPlatePrices("PRS");
                         DamperData.DamperData_DV.Sort = "H";
-                        int_returnPrices = DamperData.DamperData_DV.Find(H);
-                        double_price = System.Convert.ToDouble(DamperData.DamperData_DV[int_returnPrices][priceRow]);
+                        int_row = DamperData.DamperData_DV.Find(H);
+                        double_price = System.Convert.ToDouble(DamperData.DamperData_DV[int_row][priceColumn]);
                     }
                     return (Language.GetLocalMarketGrossPrice(double_price, false, false));
                 }
@@ -220,11 +219,8 @@ namespace IxsaLor.Dampers
         {
             get
             {
-                double d = Weight;
                 // Volume is derived from weight. A weight of 4.72 gives 4.72 / 924 × 1000 ≈ 5.11.
-                double vol = d / 924.0 * 1000;
-
-                return vol;
+                return Weight / 924.0 * 1000;
             }
         }
 
@@ -234,8 +230,8 @@ namespace IxsaLor.Dampers
             {
                 double weight = 0;
                 double thick = 0;
-                double strHeight;
-                double strWidth;
+                double height;
+                double width;
 
                 if (IsCircular)
                 {
@@ -261,11 +257,11 @@ namespace IxsaLor.Dampers
                 {
                     weight = 0.0;
 
-                    strWidth = System.Convert.ToDouble(Dimension1);
-                    strHeight = System.Convert.ToDouble(Dimension2);
+                    width = System.Convert.ToDouble(Dimension1);
+                    height = System.Convert.ToDouble(Dimension2);
 
                     // For example, 500x300 gives 800 × 0.0059 = 4.72.
-                    weight = (strWidth + strHeight) * 0.0059;
+                    weight = (width + height) * 0.0059;
                 }
 
                 return weight;

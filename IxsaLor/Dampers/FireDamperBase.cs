@@ -372,12 +372,12 @@ namespace IxsaLor.Dampers
                 DamperData.DamperData_DV.Sort = "ELVIS_CODE";
                 // "B400" is returned both for a code missing from the table and for a row whose
                 // ART_NO is "0".
-                int int_num1 = DamperData.DamperData_DV.Find(string_ELVIS);
-                if (int_num1 == -1)
+                int int_row = DamperData.DamperData_DV.Find(string_ELVIS);
+                if (int_row == -1)
                 {
                     return "B400";
                 }
-                string string_art_num = DamperData.DamperData_DV[int_num1]["ART_NO"].ToString();
+                string string_art_num = DamperData.DamperData_DV[int_row]["ART_NO"].ToString();
                 if (string_art_num == "0")
                 {
                     return "B400";
