@@ -273,7 +273,7 @@ namespace IxsaLor.Dampers
 
             // Example: Q 1000, K1 2000, K2 1 and free area 0.0274 give a = 54.8 and 18.25² ≈ 333.
             // A zero a yields infinity or NaN, not an exception.
-            return Math.Pow((AirFlow / a), 2); ;
+            return Math.Pow((AirFlow / a), 2);
         }
 
         /// <summary>
@@ -340,7 +340,6 @@ namespace IxsaLor.Dampers
         public override double GetVolume()
         {
             string strMechanism = FireDamperBase.MechanismToString(this.Mechanism);
-            string strWidth = "L" + Width.ToString();
 
             try
             {
@@ -396,7 +395,6 @@ namespace IxsaLor.Dampers
             string sFireResistance;
 
             Servo = (this.Mechanism < MechanismType.DV7 ? false : true);
-            string strWidth = "L" + this.Width.ToString();
 
             sMechanism = FireDamperBase.MechanismToString(this.Mechanism);
             sFireResistance = FireDamperBase.EISToString(this.FireResistance);

@@ -196,7 +196,7 @@ namespace IxsaLor.Dampers
 
             a = DamperData.GetK1(this.ToString(), "", 0.0) * (Math.Pow(FreeArea, DamperData.GetK2(this.ToString(), "")));
 
-            return Math.Pow((AirFlow / a), 2); ;
+            return Math.Pow((AirFlow / a), 2);
         }
 
         public override double CalculateFreeArea()
@@ -250,7 +250,6 @@ namespace IxsaLor.Dampers
         public override double GetVolume()
         {
             string strMechanism = FireDamperBase.MechanismToString(this.Mechanism);
-            string strWidth = "L" + Width.ToString();
 
             try
             {
@@ -305,13 +304,9 @@ namespace IxsaLor.Dampers
             int MyRow;
             double dBGPrice;
             bool Servo;
-            string sMechanism;
-            string strWidth = "L" + this.Width.ToString();
             string myElvisCode;
 
             Servo = (this.Mechanism < MechanismType.DV7 ? false : true);
-
-            sMechanism = FireDamperBase.MechanismToString(this.Mechanism);
 
             // Prices load without a class and are matched on the whole order code. Any change to
             // GetElvisCode must still match the ELVIS_CODE column.

@@ -453,7 +453,6 @@ namespace IxsaLor.Dampers
         {
             int iRow = 0;
             double dVolume = 0;
-            string strMech = MechanismToString(Mechanism);
             string column = "L" + Width.ToString();
             string strEIS = EISToString(FireResistance);
 

@@ -269,7 +269,6 @@ namespace IxsaLor.Dampers
         {
             int iRow = 0;
             double dVolume = 0;
-            string strMech = MechanismToString(Mechanism);
             string column = "L" + Width.ToString();
             string strEIS = myEI90SString;
 
@@ -310,16 +309,12 @@ namespace IxsaLor.Dampers
             double dResult;
             double dTotalPrice;
             double dDamperPrice;
-            string strMech;
             string strElvis;
             bool bIsServo;
 
             try
             {
                 bIsServo = Mechanism >= MechanismType.DV7;
-
-                string column = "L" + Width.ToString();
-                strMech = MechanismToString(Mechanism);				
 
                 DamperData.LoadDamperPrices(this.ToString(), "");
                 DamperData.DamperData_DV.Sort = "ELVIS_CODE";
