@@ -54,8 +54,7 @@ namespace IxsaLor.Dampers
                 // is "PRR" or "PRS".
                 int_result = DamperData.DamperData_DV.Find(CoverPlateType);
                 if (-1 == int_result) return ("No such cover plate exists");
-                string vastaus = DamperData.DamperData_DV[int_result]["Description"].ToString();
-                return (Language.GetString(vastaus));
+                return Language.GetString(DamperData.DamperData_DV[int_result]["Description"].ToString());
             }
         }
 

@@ -397,8 +397,7 @@ namespace IxsaLor.Dampers
             // The descriptions key is the mechanism in code form, for example "DV1-2".
             int int_result = DamperData.DamperData_DV.Find(MechanismToString(Mechanism));
             if (-1 == int_result) return "No such mechanism exists";
-            string vastaus = DamperData.DamperData_DV[int_result]["Description"].ToString();
-            return (Language.GetString(vastaus));
+            return Language.GetString(DamperData.DamperData_DV[int_result]["Description"].ToString());
         }
 
         /// <summary>

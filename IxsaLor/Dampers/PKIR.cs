@@ -394,7 +394,7 @@ namespace IxsaLor.Dampers
             string sMechanism;
             string sFireResistance;
 
-            Servo = (this.Mechanism < MechanismType.DV7 ? false : true);
+            Servo = this.Mechanism >= MechanismType.DV7;
 
             sMechanism = FireDamperBase.MechanismToString(this.Mechanism);
             sFireResistance = FireDamperBase.EISToString(this.FireResistance);

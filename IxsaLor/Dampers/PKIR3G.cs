@@ -231,8 +231,7 @@ namespace IxsaLor.Dampers
         /// </summary>
         public override double GetR1()
         {
-            double R1 = 0;
-            return R1;
+            return 0;
         }
         public override double GetR2()
         {
@@ -306,7 +305,7 @@ namespace IxsaLor.Dampers
             bool Servo;
             string myElvisCode;
 
-            Servo = (this.Mechanism < MechanismType.DV7 ? false : true);
+            Servo = this.Mechanism >= MechanismType.DV7;
 
             // Prices load without a class and are matched on the whole order code. Any change to
             // GetElvisCode must still match the ELVIS_CODE column.
