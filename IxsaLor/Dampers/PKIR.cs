@@ -161,7 +161,7 @@ namespace IxsaLor.Dampers
             {
                 // Mechanism values below 21 select the manual drawing. GetWeight and GetGrossPrice
                 // split manual and servo at the same value, so change them together.
-                if ((int)this.Mechanism < 21) return IxsaLor.Resources.Resources._2G_PKIR_manual_dimensions;
+                if (this.Mechanism < MechanismType.DV7) return IxsaLor.Resources.Resources._2G_PKIR_manual_dimensions;
                 else return IxsaLor.Resources.Resources._2G_PKIR_servo_dimensions;
             }
         }
@@ -257,7 +257,7 @@ namespace IxsaLor.Dampers
             double a = 0;
 
             // π/4 times the squared Diameter/1000. A diameter of 200 gives 0.0314.
-            OriginalArea = ((Math.PI) * Math.Pow((((double)this.Diameter) / 1000), 2)) / 4;
+            OriginalArea = ((Math.PI) * Math.Pow((this.Diameter / 1000), 2)) / 4;
 
             string myFireResistance = FireDamperBase.EISToString(this.FireResistance);
 
@@ -265,7 +265,7 @@ namespace IxsaLor.Dampers
 
             // The blade is removed as a strip of diameter × thickness. Example: diameter 200 and
             // thickness 20 give 0.0314 − 0.2·0.02 = 0.0274.
-            FreeArea = OriginalArea - ((double)this.Diameter / 1000) * (ThicknessOfBlade / 1000);
+            FreeArea = OriginalArea - (this.Diameter / 1000) * (ThicknessOfBlade / 1000);
 
             //f(dP) = Q^n (where Q = AirFlow)
 
@@ -273,7 +273,7 @@ namespace IxsaLor.Dampers
 
             // Example: Q 1000, K1 2000, K2 1 and free area 0.0274 give a = 54.8 and 18.25² ≈ 333.
             // A zero a yields infinity or NaN, not an exception.
-            return Math.Pow((AirFlow / a), 2); ;
+            return Math.Pow((AirFlow / a), 2);
         }
 
         /// <summary>
@@ -283,13 +283,13 @@ namespace IxsaLor.Dampers
         {
             double FreeArea = 0;
 
-            double OriginalArea = (Math.PI * Math.Pow(((double)this.Diameter / 1000), 2)) / 4;
+            double OriginalArea = (Math.PI * Math.Pow((this.Diameter / 1000), 2)) / 4;
 
             string myFireResistance = FireDamperBase.EISToString(this.FireResistance);
 
             double ThicknessOfBlade = DamperData.GetBladeThickness(this.ToString(), myFireResistance);
 
-            FreeArea = OriginalArea - ((double)this.Diameter / 1000) * (ThicknessOfBlade / 1000);
+            FreeArea = OriginalArea - (this.Diameter / 1000) * (ThicknessOfBlade / 1000);
 
             return FreeArea;
         }
@@ -340,7 +340,6 @@ namespace IxsaLor.Dampers
         public override double GetVolume()
         {
             string strMechanism = FireDamperBase.MechanismToString(this.Mechanism);
-            string strWidth = "L" + Width.ToString();
 
             try
             {
@@ -350,9 +349,9 @@ namespace IxsaLor.Dampers
 
                 // The direct cast unboxes only a stored double. Any other cell type, a missing row
                 // or a missing column throws, and the catch returns 0.
-                double Gewicht = (double)DamperData.DamperData_DV[Index1][strMechanism];
+                double volume = (double)DamperData.DamperData_DV[Index1][strMechanism];
 
-                return Gewicht * 1000;
+                return volume * 1000;
             }
             catch (Exception)
             {
@@ -364,7 +363,7 @@ namespace IxsaLor.Dampers
         {
             // Both branches read the same table; only the column differs, KgManual below 21 and
             // KgServo from 21 up.
-            if ((int)this.Mechanism < 21)
+            if (this.Mechanism < MechanismType.DV7)
             {
                 DamperData.LoadWeights(this.ToString());
                 DamperData.DamperData_DV.Sort = "Size";
@@ -389,14 +388,13 @@ namespace IxsaLor.Dampers
             {
 
             // An unset class returns 0 before any table is loaded.
-            if ((int)this.FireResistance == (int)FireResistance.NOTSET) return 0.0;
+            if (this.FireResistance == FireResistance.NOTSET) return 0.0;
             int MyRow;
             bool Servo;
             string sMechanism;
             string sFireResistance;
 
-            Servo = ((int)this.Mechanism < 21 ? false : true);
-            string strWidth = "L" + this.Width.ToString();
+            Servo = this.Mechanism >= MechanismType.DV7;
 
             sMechanism = FireDamperBase.MechanismToString(this.Mechanism);
             sFireResistance = FireDamperBase.EISToString(this.FireResistance);

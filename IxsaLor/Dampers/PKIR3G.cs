@@ -87,7 +87,7 @@ namespace IxsaLor.Dampers
             get
             {
                 // Same threshold of 21 as GetWeight and GetGrossPrice.
-                if ((int)this.Mechanism < 21) return IxsaLor.Resources.Resources._3G_PKIR_dimensions_manual;
+                if (this.Mechanism < MechanismType.DV7) return IxsaLor.Resources.Resources._3G_PKIR_dimensions_manual;
                 else return IxsaLor.Resources.Resources._3G_PKIR_dimensions_servo;
             }
         }
@@ -181,7 +181,7 @@ namespace IxsaLor.Dampers
             double FreeArea = 0;
             double a = 0;
 
-            OriginalArea = ((Math.PI) * Math.Pow((((double)this.Diameter) / 1000), 2)) / 4;
+            OriginalArea = ((Math.PI) * Math.Pow((this.Diameter / 1000), 2)) / 4;
 
             string myFireResistance = FireDamperBase.EISToString(this.FireResistance);
 
@@ -190,13 +190,13 @@ namespace IxsaLor.Dampers
             // value.
             double ThicknessOfBlade = DamperData.GetBladeThickness(this.ToString(), myFireResistance);
 
-            FreeArea = OriginalArea - ((double)this.Diameter / 1000) * (ThicknessOfBlade / 1000);
+            FreeArea = OriginalArea - (this.Diameter / 1000) * (ThicknessOfBlade / 1000);
 
             //f(dP) = Q^n (where Q = AirFlow)
 
             a = DamperData.GetK1(this.ToString(), "", 0.0) * (Math.Pow(FreeArea, DamperData.GetK2(this.ToString(), "")));
 
-            return Math.Pow((AirFlow / a), 2); ;
+            return Math.Pow((AirFlow / a), 2);
         }
 
         public override double CalculateFreeArea()
@@ -204,12 +204,12 @@ namespace IxsaLor.Dampers
             double FreeArea = 0;
 
             // Example: diameter 250 gives π·0.25²/4 ≈ 0.0491 before the blade strip is removed.
-            double OriginalArea = (Math.PI * Math.Pow(((double)this.Diameter / 1000), 2)) / 4;
+            double OriginalArea = (Math.PI * Math.Pow((this.Diameter / 1000), 2)) / 4;
 
             // 3G is only EI90S
             double ThicknessOfBlade = DamperData.GetBladeThickness(this.ToString(), myEI90SString);
 
-            FreeArea = OriginalArea - ((double)this.Diameter / 1000) * (ThicknessOfBlade / 1000);
+            FreeArea = OriginalArea - (this.Diameter / 1000) * (ThicknessOfBlade / 1000);
 
             return FreeArea;
         }
@@ -231,8 +231,7 @@ namespace IxsaLor.Dampers
         /// </summary>
         public override double GetR1()
         {
-            double R1 = 0;
-            return R1;
+            return 0;
         }
         public override double GetR2()
         {
@@ -250,7 +249,6 @@ namespace IxsaLor.Dampers
         public override double GetVolume()
         {
             string strMechanism = FireDamperBase.MechanismToString(this.Mechanism);
-            string strWidth = "L" + Width.ToString();
 
             try
             {
@@ -260,9 +258,9 @@ namespace IxsaLor.Dampers
 
                 // The cast unboxes only a stored double. A missing row, a missing column or
                 // another type ends in the catch and gives 0.
-                double Gewicht = (double)DamperData.DamperData_DV[Index1][strMechanism];
+                double volume = (double)DamperData.DamperData_DV[Index1][strMechanism];
 
-                return Gewicht * 1000;
+                return volume * 1000;
             }
             catch (Exception)
             {
@@ -275,7 +273,7 @@ namespace IxsaLor.Dampers
             double dBGWeight = 0.0;
             int MyRow = 0;
             // Same table for both branches; only the KgManual or KgServo column differs.
-            if ((int)this.Mechanism < 21)
+            if (this.Mechanism < MechanismType.DV7)
             {
                 DamperData.LoadWeights(this.ToString());
                 DamperData.DamperData_DV.Sort = "Size";
@@ -305,13 +303,9 @@ namespace IxsaLor.Dampers
             int MyRow;
             double dBGPrice;
             bool Servo;
-            string sMechanism;
-            string strWidth = "L" + this.Width.ToString();
             string myElvisCode;
 
-            Servo = ((int)this.Mechanism < 21 ? false : true);
-
-            sMechanism = FireDamperBase.MechanismToString(this.Mechanism);
+            Servo = this.Mechanism >= MechanismType.DV7;
 
             // Prices load without a class and are matched on the whole order code. Any change to
             // GetElvisCode must still match the ELVIS_CODE column.

@@ -260,7 +260,7 @@ namespace IxsaLor.Dampers
             double dArea = 0;
             double dK = 0;
 
-            dArea = (double)Width / 1000 * (double)Height / 1000;
+            dArea = Width / 1000 * Height / 1000;
             string strResistance = EISToString(FireResistance);
 
             // Ratings other than EI90S and EI120S leave dK at 0, so the division gives Infinity,
@@ -288,7 +288,7 @@ namespace IxsaLor.Dampers
             double dBladeThickness = DamperData.GetBladeThickness(this.ToString(), strResistance);
             double dHeight = Height - dBladeThickness;
 
-            dArea = (double)Width / 1000 * dHeight / 1000;
+            dArea = Width / 1000 * dHeight / 1000;
 
             return dArea;
         }
@@ -453,7 +453,6 @@ namespace IxsaLor.Dampers
         {
             int iRow = 0;
             double dVolume = 0;
-            string strMech = MechanismToString(Mechanism);
             string column = "L" + Width.ToString();
             string strEIS = EISToString(FireResistance);
 
@@ -547,7 +546,7 @@ namespace IxsaLor.Dampers
             {
                 // Mechanism values from 21 upward count as servo. The same threshold selects the
                 // -HIGH/-LOW price code below.
-                bIsServo = (int)Mechanism >= 21;
+                bIsServo = Mechanism >= MechanismType.DV7;
                 column = "L" + Width.ToString();
                 strMech = MechanismToString(Mechanism);				
                 strEIS = EISToString(FireResistance);
@@ -558,7 +557,7 @@ namespace IxsaLor.Dampers
 
                 dDamperPrice = System.Convert.ToDouble(DamperData.DamperData_DV[iRow][column]);
 
-                if ((int)Mechanism >= 21)
+                if (Mechanism >= MechanismType.DV7)
                 {
                     // servo mechanisms need price codes with a HIGH or LOW suffix
                     if(Width / 1000 * Height / 1000 > 0.32)
@@ -569,7 +568,7 @@ namespace IxsaLor.Dampers
 
                 // Mechanism value 0 adds no mechanism price. Other values read the column named by
                 // the mechanism code from row 0 of the mechanism price table.
-                if((int)Mechanism == 0)
+                if(Mechanism == MechanismType.ZV)
                     dMechanismPrice = 0;
                 else
                 {

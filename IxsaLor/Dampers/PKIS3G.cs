@@ -81,7 +81,7 @@ namespace IxsaLor.Dampers
             {
                 // Mechanism values below 21 get the manual drawing. This matches the servo
                 // threshold used in GetGrossPrice.
-                if((int)Mechanism < 21)
+                if(Mechanism < MechanismType.DV7)
                 {
                     return Resources.Resources._3G_PKIS_dimensions_manual;
                 }
@@ -199,7 +199,7 @@ namespace IxsaLor.Dampers
             double dArea = 0;
             double dK = 0;
 
-            dArea = (double)Width / 1000 * (double)Height / 1000;
+            dArea = Width / 1000 * Height / 1000;
             string strResistance = myEI90SString;
 
             dK = DamperData.GetK1(this.ToString(), myEI90SString, 0) * Math.Pow(dArea, DamperData.GetK2(this.ToString(), strResistance));
@@ -214,7 +214,7 @@ namespace IxsaLor.Dampers
             double dBladeThickness = DamperData.GetBladeThickness(this.ToString(), strResistance);
             double dHeight = Height - dBladeThickness;
 
-            dArea = (double)Width / 1000 * dHeight / 1000;
+            dArea = Width / 1000 * dHeight / 1000;
 
             return dArea;
         }
@@ -269,7 +269,6 @@ namespace IxsaLor.Dampers
         {
             int iRow = 0;
             double dVolume = 0;
-            string strMech = MechanismToString(Mechanism);
             string column = "L" + Width.ToString();
             string strEIS = myEI90SString;
 
@@ -310,16 +309,12 @@ namespace IxsaLor.Dampers
             double dResult;
             double dTotalPrice;
             double dDamperPrice;
-            string strMech;
             string strElvis;
             bool bIsServo;
 
             try
             {
-                bIsServo = (int)Mechanism >= 21;
-
-                string column = "L" + Width.ToString();
-                strMech = MechanismToString(Mechanism);				
+                bIsServo = Mechanism >= MechanismType.DV7;
 
                 DamperData.LoadDamperPrices(this.ToString(), "");
                 DamperData.DamperData_DV.Sort = "ELVIS_CODE";
