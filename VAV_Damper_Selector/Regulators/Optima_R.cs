@@ -109,14 +109,14 @@ namespace VAV_Damper_Selector.Regulators
 
             // Every level starts at 0. A dim1 above 160 and below 180, or above 630, matches
             // neither band, so the stored levels all round to 0.
-            double L1 = 0.0;
-            double L2 = 0.0;
-            double L3 = 0.0;
-            double L4 = 0.0;
-            double L5 = 0.0;
-            double L6 = 0.0;
-            double L7 = 0.0;
-            double L8 = 0.0;
+            double b125Hz = 0.0;
+            double b1000Hz = 0.0;
+            double b250Hz = 0.0;
+            double b2000Hz = 0.0;
+            double b4000Hz = 0.0;
+            double b500Hz = 0.0;
+            double b63Hz = 0.0;
+            double b8000Hz = 0.0;
             double Lw = 0.0;
 
             // OPTIMA R
@@ -127,35 +127,35 @@ namespace VAV_Damper_Selector.Regulators
                 // output shares a–e and differs only in f, so the spectrum keeps one shape and
                 // shifts as a whole. Airflow and (int)pt must be positive, because a log of zero
                 // or less gives a non-finite level that the int cast cannot hold.
-                L7 = (-0.975903130284797 * Math.Log(D_Square) + 5.04997623557102) * Math.Log(airflow)
+                b63Hz = (-0.975903130284797 * Math.Log(D_Square) + 5.04997623557102) * Math.Log(airflow)
                      + (0.182533970743933 * Math.Log((int)pt) - 0.568199999999979) * Math.Log(D_Square)
                      + (9.31431375337902 * Math.Log((int)pt) - 52.7568128495277);
 
-                L1 = (-0.975903130284798 * Math.Log(D_Square) + 5.04997623557101) * Math.Log(airflow)
+                b125Hz = (-0.975903130284798 * Math.Log(D_Square) + 5.04997623557101) * Math.Log(airflow)
                      + (0.182533970743932 * Math.Log((int)pt) - 0.56819999999997) * Math.Log(D_Square)
                      + (9.31431375337903 * Math.Log((int)pt) - 44.9177887179965);
 
-                L3 = (-0.975903130284796 * Math.Log(D_Square) + 5.04997623557102) * Math.Log(airflow)
+                b250Hz = (-0.975903130284796 * Math.Log(D_Square) + 5.04997623557102) * Math.Log(airflow)
                      + (0.182533970743935 * Math.Log((int)pt) - 0.568200000000001) * Math.Log(D_Square)
                      + (9.31431375337903 * Math.Log((int)pt) - 42.0895059163305);
 
-                L6 = (-0.975903130284798 * Math.Log(D_Square) + 5.04997623557101) * Math.Log(airflow)
+                b500Hz = (-0.975903130284798 * Math.Log(D_Square) + 5.04997623557101) * Math.Log(airflow)
                      + (0.182533970743927 * Math.Log((int)pt) - 0.568199999999939) * Math.Log(D_Square)
                      + (9.31431375337901 * Math.Log((int)pt) - 43.4425750987647);
 
-                L2 = (-0.975903130284798 * Math.Log(D_Square) + 5.04997623557101) * Math.Log(airflow)
+                b1000Hz = (-0.975903130284798 * Math.Log(D_Square) + 5.04997623557101) * Math.Log(airflow)
                      + (0.182533970743929 * Math.Log((int)pt) - 0.568199999999949) * Math.Log(D_Square)
                      + (9.31431375337902 * Math.Log((int)pt) - 45.5161616948694);
 
-                L4 = (-0.975903130284797 * Math.Log(D_Square) + 5.04997623557101) * Math.Log(airflow)
+                b2000Hz = (-0.975903130284797 * Math.Log(D_Square) + 5.04997623557101) * Math.Log(airflow)
                      + (0.182533970743936 * Math.Log((int)pt) - 0.568199999999996) * Math.Log(D_Square)
                      + (9.31431375337904 * Math.Log((int)pt) - 50.9237536959175);
 
-                L5 = (-0.975903130284797 * Math.Log(D_Square) + 5.04997623557101) * Math.Log(airflow)
+                b4000Hz = (-0.975903130284797 * Math.Log(D_Square) + 5.04997623557101) * Math.Log(airflow)
                      + (0.182533970743931 * Math.Log((int)pt) - 0.568199999999969) * Math.Log(D_Square)
                      + (9.31431375337902 * Math.Log((int)pt) - 54.9446917038097);
 
-                L8 = (-0.975903130284798 * Math.Log(D_Square) + 5.04997623557101) * Math.Log(airflow)
+                b8000Hz = (-0.975903130284798 * Math.Log(D_Square) + 5.04997623557101) * Math.Log(airflow)
                      + (0.182533970743924 * Math.Log((int)pt) - 0.56819999999992) * Math.Log(D_Square)
                      + (9.31431375337899 * Math.Log((int)pt) - 60.4225221782424);
 
@@ -168,35 +168,35 @@ namespace VAV_Damper_Selector.Regulators
             {
                 // The band from 180 to 630 uses the same form with its own slope terms. Again only
                 // the final constant differs between outputs.
-                L1 = (-2.16100591250239 * Math.Log(D_Square) + 2.85288045162246) * Math.Log(airflow) +
+                b125Hz = (-2.16100591250239 * Math.Log(D_Square) + 2.85288045162246) * Math.Log(airflow) +
                      (0.963916602584267 * Math.Log((int) pt) + 5.49000000000002) * Math.Log(D_Square) +
                      (11.3068568363512 * Math.Log((int) pt) - 32.1405715606294);
 
-                L2 = (-2.16100591250239 * Math.Log(D_Square) + 2.85288045162246) * Math.Log(airflow) +
+                b1000Hz = (-2.16100591250239 * Math.Log(D_Square) + 2.85288045162246) * Math.Log(airflow) +
                      (0.963916602584266 * Math.Log((int) pt) + 5.49000000000002) * Math.Log(D_Square) +
                      (11.3068568363512 * Math.Log((int) pt) - 39.1303842160922);
 
-                L3 = (-2.16100591250239 * Math.Log(D_Square) + 2.85288045162246) * Math.Log(airflow) +
+                b250Hz = (-2.16100591250239 * Math.Log(D_Square) + 2.85288045162246) * Math.Log(airflow) +
                      (0.963916602584268 * Math.Log((int) pt) + 5.49000000000001) * Math.Log(D_Square) +
                      (11.3068568363512 * Math.Log((int) pt) - 33.8640560139685);
 
-                L4 = (-2.16100591250239 * Math.Log(D_Square) + 2.85288045162246) * Math.Log(airflow) +
+                b2000Hz = (-2.16100591250239 * Math.Log(D_Square) + 2.85288045162246) * Math.Log(airflow) +
                      (0.963916602584267 * Math.Log((int) pt) + 5.49000000000001) * Math.Log(D_Square) +
                      (11.3068568363512 * Math.Log((int) pt) - 42.6996566689159);
 
-                L5 = (-2.16100591250239 * Math.Log(D_Square) + 2.85288045162246) * Math.Log(airflow) +
+                b4000Hz = (-2.16100591250239 * Math.Log(D_Square) + 2.85288045162246) * Math.Log(airflow) +
                      (0.963916602584261 * Math.Log((int) pt) + 5.49000000000004) * Math.Log(D_Square) +
                      (11.3068568363511 * Math.Log((int) pt) - 44.5358284948175);
 
-                L6 = (-2.16100591250239 * Math.Log(D_Square) + 2.85288045162246) * Math.Log(airflow) +
+                b500Hz = (-2.16100591250239 * Math.Log(D_Square) + 2.85288045162246) * Math.Log(airflow) +
                      (0.963916602584266 * Math.Log((int) pt) + 5.49000000000001) * Math.Log(D_Square) +
                      (11.3068568363512 * Math.Log((int) pt) - 36.188850035432);
 
-                L7 = (-2.16100591250239 * Math.Log(D_Square) + 2.85288045162246) * Math.Log(airflow) +
+                b63Hz = (-2.16100591250239 * Math.Log(D_Square) + 2.85288045162246) * Math.Log(airflow) +
                      (0.963916602584266 * Math.Log((int) pt) + 5.49000000000002) * Math.Log(D_Square) +
                      (11.3068568363512 * Math.Log((int) pt) - 36.9828610619993);
 
-                L8 = (-2.16100591250239 * Math.Log(D_Square) + 2.85288045162246) * Math.Log(airflow) +
+                b8000Hz = (-2.16100591250239 * Math.Log(D_Square) + 2.85288045162246) * Math.Log(airflow) +
                      (0.963916602584263 * Math.Log((int) pt) + 5.49000000000004) * Math.Log(D_Square) +
                      (11.3068568363512 * Math.Log((int) pt) - 52.345123143026);
 
@@ -205,13 +205,12 @@ namespace VAV_Damper_Selector.Regulators
                      (11.3068568363512 * Math.Log((int) pt) - 27.7486222799039);
             }
 
-            // SetData takes L7 first, then L1, L3, L6, L2, L4, L5, L8 and Lw. The positions do not
-            // follow the names, so any change to this order must be made in every SetData call.
+            // SetData takes the levels in band order, 63 Hz to 8 kHz, then Lw, the total.
             // Each value is rounded half to even before the cast.
-            data.SetData((int)Math.Round(L7),
-                         (int)Math.Round(L1), (int)Math.Round(L3), (int)Math.Round(L6),
-                         (int)Math.Round(L2), (int)Math.Round(L4), (int)Math.Round(L5),
-                         (int)Math.Round(L8), (int)Math.Round(Lw));
+            data.SetData((int)Math.Round(b63Hz),
+                         (int)Math.Round(b125Hz), (int)Math.Round(b250Hz), (int)Math.Round(b500Hz),
+                         (int)Math.Round(b1000Hz), (int)Math.Round(b2000Hz), (int)Math.Round(b4000Hz),
+                         (int)Math.Round(b8000Hz), (int)Math.Round(Lw));
 
             return data;
         }
@@ -232,14 +231,14 @@ namespace VAV_Damper_Selector.Regulators
             double x2 = Math.Pow(airflow, 2.0);
             double x3 = Math.Pow(D_Square, -0.799510601458047);
 
-            double L1 = 0.0;
-            double L2 = 0.0;
-            double L3 = 0.0;
-            double L4 = 0.0;
-            double L5 = 0.0;
-            double L6 = 0.0;
-            double L7 = 0.0;
-            double L8 = 0.0;
+            double b125Hz = 0.0;
+            double b1000Hz = 0.0;
+            double b250Hz = 0.0;
+            double b2000Hz = 0.0;
+            double b4000Hz = 0.0;
+            double b500Hz = 0.0;
+            double b63Hz = 0.0;
+            double b8000Hz = 0.0;
             double Lw = 0.0;
 
 
@@ -248,35 +247,35 @@ namespace VAV_Damper_Selector.Regulators
             {
                 // The radiated curves use the same form with their own coefficients. The airflow
                 // term is shared by all outputs of this band.
-                L1 = (0.330628389072946 * Math.Log(D_Square) + 12.353506537738) * Math.Log(airflow) +
+                b125Hz = (0.330628389072946 * Math.Log(D_Square) + 12.353506537738) * Math.Log(airflow) +
                      (-1.88019110050375 * Math.Log((int) pt) + 1.78510000000001) * Math.Log(D_Square) +
                      (-3.75447579605363 * Math.Log((int) pt) - 44.5119683449121);
 
-                L2 = (0.330628389072948 * Math.Log(D_Square) + 12.353506537738) * Math.Log(airflow) +
+                b1000Hz = (0.330628389072948 * Math.Log(D_Square) + 12.353506537738) * Math.Log(airflow) +
                      (-1.88019110050374 * Math.Log((int) pt) + 1.78509999999996) * Math.Log(D_Square) +
                      (-3.75447579605359 * Math.Log((int) pt) - 49.5153121566194);
 
-                L3 = (0.330628389072947 * Math.Log(D_Square) + 12.353506537738) * Math.Log(airflow) +
+                b250Hz = (0.330628389072947 * Math.Log(D_Square) + 12.353506537738) * Math.Log(airflow) +
                      (-1.88019110050374 * Math.Log((int) pt) + 1.78509999999996) * Math.Log(D_Square) +
                      (-3.75447579605359 * Math.Log((int) pt) - 46.5113579459652);
 
-                L4 = (0.330628389072948 * Math.Log(D_Square) + 12.353506537738) * Math.Log(airflow) +
+                b2000Hz = (0.330628389072948 * Math.Log(D_Square) + 12.353506537738) * Math.Log(airflow) +
                      (-1.88019110050376 * Math.Log((int) pt) + 1.78510000000006) * Math.Log(D_Square) +
                      (-3.75447579605367 * Math.Log((int) pt) - 52.0988132006605);
 
-                L5 = (0.330628389072948 * Math.Log(D_Square) + 12.353506537738) * Math.Log(airflow) +
+                b4000Hz = (0.330628389072948 * Math.Log(D_Square) + 12.353506537738) * Math.Log(airflow) +
                      (-1.88019110050376 * Math.Log((int) pt) + 1.78510000000005) * Math.Log(D_Square) +
                      (-3.75447579605367 * Math.Log((int) pt) - 53.751105560211);
 
-                L6 = (0.330628389072947 * Math.Log(D_Square) + 12.353506537738) * Math.Log(airflow) +
+                b500Hz = (0.330628389072947 * Math.Log(D_Square) + 12.353506537738) * Math.Log(airflow) +
                      (-1.88019110050375 * Math.Log((int) pt) + 1.78509999999998) * Math.Log(D_Square) +
                      (-3.7544757960536 * Math.Log((int) pt) - 43.8472048104392);
 
-                L7 = (0.330628389072947 * Math.Log(D_Square) + 12.353506537738) * Math.Log(airflow) +
+                b63Hz = (0.330628389072947 * Math.Log(D_Square) + 12.353506537738) * Math.Log(airflow) +
                      (-1.88019110050375 * Math.Log((int) pt) + 1.78509999999998) * Math.Log(D_Square) +
                      (-3.75447579605361 * Math.Log((int) pt) - 46.9787914100673);
 
-                L8 = (0.330628389072948 * Math.Log(D_Square) + 12.353506537738) * Math.Log(airflow) +
+                b8000Hz = (0.330628389072948 * Math.Log(D_Square) + 12.353506537738) * Math.Log(airflow) +
                      (-1.88019110050375 * Math.Log((int) pt) + 1.78509999999998) * Math.Log(D_Square) +
                      (-3.7544757960536 * Math.Log((int) pt) - 51.8422363374629);
 
@@ -288,37 +287,37 @@ namespace VAV_Damper_Selector.Regulators
             // OPTIMA R (from ⌀180 to ⌀630)
             else if (dim1 >= 180 && dim1 <= 630)
             {
-                L1 = (-1.91832215601485 * Math.Log(D_Square) + 2.55269610573093) * Math.Log(airflow) +
+                b125Hz = (-1.91832215601485 * Math.Log(D_Square) + 2.55269610573093) * Math.Log(airflow) +
                      (0.928608461205534 * Math.Log((int) pt) + 5.4435) * Math.Log(D_Square) +
                      (11.4128246899356 * Math.Log((int) pt) - 45.7294447299235);
 
-                L2 = (-1.91832215601485 * Math.Log(D_Square) + 2.55269610573093) * Math.Log(airflow) +
+                b1000Hz = (-1.91832215601485 * Math.Log(D_Square) + 2.55269610573093) * Math.Log(airflow) +
                      (0.928608461205534 * Math.Log((int) pt) + 5.4435) * Math.Log(D_Square) +
                      (11.4128246899356 * Math.Log((int) pt) - 50.1179495749074);
 
-                L3 = (-1.91832215601485 * Math.Log(D_Square) + 2.55269610573093) * Math.Log(airflow) +
+                b250Hz = (-1.91832215601485 * Math.Log(D_Square) + 2.55269610573093) * Math.Log(airflow) +
                      (0.928608461205532 * Math.Log((int) pt) + 5.44350000000001) * Math.Log(D_Square) +
                      (11.4128246899355 * Math.Log((int) pt) - 47.2778829211206);
 
-                L4 = (-1.91832215601485 * Math.Log(D_Square) + 2.55269610573093) * Math.Log(airflow) +
+                b2000Hz = (-1.91832215601485 * Math.Log(D_Square) + 2.55269610573093) * Math.Log(airflow) +
                      (0.928608461205533 * Math.Log((int) pt) + 5.44350000000001) * Math.Log(D_Square) +
                      (11.4128246899356 * Math.Log((int) pt) - 52.9034026838785);
 
-                L5 = (-1.91832215601485 * Math.Log(D_Square) + 2.55269610573093) * Math.Log(airflow) +
+                b4000Hz = (-1.91832215601485 * Math.Log(D_Square) + 2.55269610573093) * Math.Log(airflow) +
                      (0.92860846120553 * Math.Log((int) pt) + 5.44350000000003) * Math.Log(D_Square) +
                      (11.4128246899356 * Math.Log((int) pt) - 54.8067258379365);
 
-                L6 = (-1.91832215601485 * Math.Log(D_Square) + 2.55269610573093) * Math.Log(airflow) +
+                b500Hz = (-1.91832215601485 * Math.Log(D_Square) + 2.55269610573093) * Math.Log(airflow) +
                      (0.928608461205531 * Math.Log((int) pt) + 5.44350000000002) * Math.Log(D_Square) +
                      (11.4128246899356 * Math.Log((int) pt) - 49.0870183117027);
 
-                L7 = (-1.91832215601485 * Math.Log(D_Square) + 2.55269610573093) * Math.Log(airflow) +
+                b63Hz = (-1.91832215601485 * Math.Log(D_Square) + 2.55269610573093) * Math.Log(airflow) +
                      (0.928608461205535 * Math.Log((int) pt) + 5.4435) * Math.Log(D_Square) +
                      (11.4128246899356 * Math.Log((int) pt) - 43.419674400661);
 
-                // In the large band L8 alone has its own pressure and area terms. The other band
-                // outputs share theirs.
-                L8 = (-1.91832215601485 * Math.Log(D_Square) + 2.55269610573093) * Math.Log(airflow) +
+                // In the large band the 8 kHz level alone has its own pressure and area terms. The
+                // other band outputs share theirs.
+                b8000Hz = (-1.91832215601485 * Math.Log(D_Square) + 2.55269610573093) * Math.Log(airflow) +
                      (1.52857766475429 * Math.Log((int) pt) + 1.63316431204229) * Math.Log(D_Square) +
                      (12.6864928088733 * Math.Log((int) pt) - 69.1013206584529);
 
@@ -327,10 +326,10 @@ namespace VAV_Damper_Selector.Regulators
                      (11.4247797136607 * Math.Log((int) pt) - 39.2035758283337);
             }
             // The argument order matches the discharged call.
-            data.SetData((int)Math.Round(L7),
-                         (int)Math.Round(L1), (int)Math.Round(L3), (int)Math.Round(L6),
-                         (int)Math.Round(L2), (int)Math.Round(L4), (int)Math.Round(L5),
-                         (int)Math.Round(L8), (int)Math.Round(Lw));
+            data.SetData((int)Math.Round(b63Hz),
+                         (int)Math.Round(b125Hz), (int)Math.Round(b250Hz), (int)Math.Round(b500Hz),
+                         (int)Math.Round(b1000Hz), (int)Math.Round(b2000Hz), (int)Math.Round(b4000Hz),
+                         (int)Math.Round(b8000Hz), (int)Math.Round(Lw));
 
             return data;
         }
