@@ -9,7 +9,7 @@ using Xunit;
 namespace Tests.Projects
 {
     /// <summary>
-    /// Fire damper customer projects (parts 003 and 007), through ZenraRo.CustomerProject with
+    /// Fire damper customer projects (ZenraRo and LorleLio), through ZenraRo.CustomerProject with
     /// real dampers. Each test starts from, and leaves, the shipped saved-projects database.
     /// </summary>
     public class FireDamperProjectTests : IDisposable

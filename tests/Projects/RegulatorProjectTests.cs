@@ -9,8 +9,8 @@ using Xunit;
 namespace Tests.Projects
 {
     /// <summary>
-    /// Regulator customer projects (parts 005 and 001), through CustomerProject as the main
-    /// window builds it. Each test starts from, and leaves, the shipped saved-projects database.
+    /// Regulator customer projects (VAV_Damper_Selector_Project and VAV_Damper_Selector_Database),
+    /// through CustomerProject as the main window builds it. Each test starts from, and leaves, the shipped saved-projects database.
     /// </summary>
     public class RegulatorProjectTests : IDisposable
     {
